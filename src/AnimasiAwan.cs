@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class AnimasiAwan : MonoBehaviour {
+
+public float kecepatan;
+
+public void Start () 
+{
+	kecepatan = 0.005f;
+}
+
+public void Update () {
+	float test = gameObject.transform.position.x + kecepatan;
+	Vector3 posisi = gameObject.transform.position;
+	posisi.x = test;
+	gameObject.transform.position = posisi;
+	if (!(gameObject.transform.position.x >= -104))
+			kecepatan = -kecepatan;
+	if (!(gameObject.transform.position.x <= -82))
+			kecepatan = -kecepatan;
+}
+}

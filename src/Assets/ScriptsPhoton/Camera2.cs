@@ -1,0 +1,153 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Camera2 : MonoBehaviour {
+	public GameObject player;
+	public Transform target;
+	public Transform batas_kamera_kiri_bawah;
+	public Transform batas_kamera_atas_kanan;
+	public Transform Background;
+	public AudioClip clipp1;
+	public AudioClip clipp2;
+	public AudioClip clipp3;
+	public AudioClip clipp4;
+	public AudioClip clipp5;
+	public AudioClip clipp6;
+	public AudioClip clipp7;
+	public AudioClip clipp8;
+	public AudioSource Suara1;
+	public bool sekali1 = true;
+	public bool sekali2 = true;
+	public int MuteUtama = 1;
+	public void Start() {
+		bool a = true;
+		Suara1 = gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
+		Suara1.audio.clip = clipp1;
+		Suara1.pitch = 1;
+		Suara1.volume = 0.5f;
+		Suara1.audio.loop = true;
+		Suara1.audio.Play();
+		sekali1 = true;
+		sekali2 = true;
+		MuteUtama = PlayerPrefs.GetInt("Sound");
+		print("loko==="+((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled);
+		if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled == a) gameObject.SendMessage("Start2");
+		;
+	}
+	
+	public void OnDestroy() {
+	}
+	
+	public void SuaraMuncrat(Vector3 pos) {
+		AudioSource.PlayClipAtPoint(clipp8, transform.position);
+	}
+	
+	public void SuaraUnstable(Vector3 pos) {
+		AudioSource.PlayClipAtPoint(clipp6, pos);
+	}
+	
+	public void SuaraAkselerasi(Vector3 pos) {
+		AudioSource.PlayClipAtPoint(clipp7, pos);
+	}
+	
+	public void SuaraJaring() {
+		AudioSource.PlayClipAtPoint(clipp4, transform.position);
+	}
+	
+	public void SuaraJaring2() {
+		Vector3 a = ((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).body_motor.transform.position;
+		AudioSource.PlayClipAtPoint(clipp5, a);
+	}
+	
+	public void Update() {
+		if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).ceksemua()) {
+			if (!((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).pause) {
+				if (cekbatasX()) {
+					float x = target.transform.position.x;
+					Vector3 y = transform.position;
+					y.x = x;
+					transform.position = y;
+					float z = target.transform.position.x;
+					Vector3 a = Background.transform.position;
+					a.x = z;
+					Background.transform.position = a;
+				}
+				;
+				if (cekbatasY()) {
+					float b = target.transform.position.y + 2;
+					Vector3 c = transform.position;
+					c.y = b;
+					transform.position = c;
+					float d = target.transform.position.y + 2;
+					Vector3 e = Background.transform.position;
+					e.y = d;
+					Background.transform.position = e;
+				}
+				;
+			}
+			;
+		} else {
+			if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).TimeGameOver > 0 && sekali1) {
+				Vector3 pos = ((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).body_motor.transform.position;
+				AudioSource.PlayClipAtPoint(clipp2, pos);
+				gameObject.SendMessage("showcuk");
+				sekali1 = false;
+			}
+			;
+			if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).TimeMenang > 0 && sekali2) {
+				AudioSource.PlayClipAtPoint(clipp3, transform.position);
+				gameObject.SendMessage("showcuk");
+				sekali2 = false;
+			}
+			;
+		}
+		;
+		if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).bb || ((GameOver)player.gameObject.GetComponent(typeof(GameOver))).Menang) {
+			if (!Suara1.mute) {
+				Suara1.mute = true;
+				AudioListener.pause = true;
+			}
+			;
+		} else if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).pause) {
+			Suara1.mute = true;
+			AudioListener.pause = true;
+		} else Suara1.mute = false;
+		if (((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).arahatas) {
+			if (!(Suara1.pitch >= 1.5f)) {
+				Suara1.pitch = Suara1.pitch + 0.01f;
+				Suara1.volume = Suara1.pitch - 1 + 0.5f;
+			}
+			;
+		} else if (!(Suara1.pitch <= 1)) {
+			Suara1.pitch = Suara1.pitch - 0.01f;
+			Suara1.volume = Suara1.pitch - 1 + 0.5f;
+		}
+		;
+	}
+	
+	public bool cekbatasX() {
+		float x1 = target.transform.position.x;
+		float y1 = target.transform.position.y + 2;
+		float x2 = batas_kamera_kiri_bawah.transform.position.x;
+		float y2 = batas_kamera_kiri_bawah.transform.position.y;
+		float x3 = batas_kamera_atas_kanan.transform.position.x;
+		float y3 = batas_kamera_atas_kanan.transform.position.y;
+		var f = false;
+		if (x1 > x2 && x1 < x3)  f = true; else f = false;
+		;
+		return f;
+	}
+	
+	public bool cekbatasY() {
+		float x1 = target.transform.position.x;
+		float y1 = target.transform.position.y + 2;
+		float x2 = batas_kamera_kiri_bawah.transform.position.x;
+		float y2 = batas_kamera_kiri_bawah.transform.position.y;
+		float x3 = batas_kamera_atas_kanan.transform.position.x;
+		float y3 = batas_kamera_atas_kanan.transform.position.y;
+		var f = false;
+		if (y1 > y2 && y1 < y3)  f = true; else f = false;
+		;
+		return f;
+	}
+}

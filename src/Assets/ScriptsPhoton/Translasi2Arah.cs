@@ -1,0 +1,124 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Translasi2Arah : MonoBehaviour {
+	public Transform TempatTujuan;
+	public float Kecepatan;
+	public Vector2 KecepatanVector = Vector2.zero;
+	public Vector2 KecepatanVectorBit = Vector2.zero;
+	public Vector2 PosisiAwal = Vector2.zero;
+	public Vector2 selisih;
+	public float kecepatanX;
+	public float kecepatanY;
+	public Vector2 bawah_kiri = Vector2.zero;
+	public Vector2 atas_kanan = Vector2.zero;
+	public void Start() {
+		PosisiAwal = transform.position;
+		if (transform.position.x > TempatTujuan.transform.position.x) {
+			KecepatanVectorBit.x = -1;
+			bawah_kiri.x = TempatTujuan.transform.position.x;
+			atas_kanan.x = transform.position.x;
+		} else if (transform.position.x <= TempatTujuan.transform.position.x) {
+			KecepatanVectorBit.x = 1;
+			bawah_kiri.x = transform.position.x;
+			atas_kanan.x = TempatTujuan.transform.position.x;
+		}
+		;
+		if (transform.position.y > TempatTujuan.transform.position.y) {
+			KecepatanVectorBit.y = -1;
+			bawah_kiri.y = TempatTujuan.transform.position.y;
+			atas_kanan.y = transform.position.y;
+		} else if (transform.position.y <= TempatTujuan.transform.position.y) {
+			KecepatanVectorBit.y = 1;
+			bawah_kiri.y = transform.position.y;
+			atas_kanan.y = TempatTujuan.transform.position.y;
+		}
+		;
+		Vector2 b = TempatTujuan.transform.position;
+		selisih = b - PosisiAwal;
+		float c = Mathf.Atan(selisih.y / selisih.x);
+		kecepatanX = Mathf.Cos(c) * Kecepatan;
+		kecepatanY = Mathf.Sin(c) * Kecepatan;
+		kecepatanX = Mathf.Abs(kecepatanX);
+		kecepatanY = Mathf.Abs(kecepatanY);
+		print("jarak="+selisih.magnitude);
+	}
+	
+	public void Update() {
+		if (transform.position.x > atas_kanan.x && transform.position.y > atas_kanan.y) {
+			{
+				float nilai = atas_kanan.x;
+				Vector3 posisi = transform.position;
+				posisi.x = nilai;
+				transform.position = posisi;
+			}
+			;
+			{
+				float nilai = atas_kanan.y;
+				Vector3 posisi = transform.position;
+				posisi.y = nilai;
+				transform.position = posisi;
+			}
+			;
+			KecepatanVectorBit.x = -KecepatanVectorBit.x;
+			KecepatanVectorBit.y = -KecepatanVectorBit.y;
+		} else if (transform.position.x < bawah_kiri.x && transform.position.y < bawah_kiri.y) {
+			{
+				float nilai = bawah_kiri.x;
+				Vector3 posisi = transform.position;
+				posisi.x = nilai;
+				transform.position = posisi;
+			}
+			;
+			{
+				float nilai = bawah_kiri.y;
+				Vector3 posisi = transform.position;
+				posisi.y = nilai;
+				transform.position = posisi;
+			}
+			;
+			KecepatanVectorBit.x = -KecepatanVectorBit.x;
+			KecepatanVectorBit.y = -KecepatanVectorBit.y;
+		} else if (transform.position.x < bawah_kiri.x && transform.position.y > atas_kanan.y) {
+			{
+				float nilai = bawah_kiri.x;
+				Vector3 posisi = transform.position;
+				posisi.x = nilai;
+				transform.position = posisi;
+			}
+			;
+			{
+				float nilai = atas_kanan.y;
+				Vector3 posisi = transform.position;
+				posisi.y = nilai;
+				transform.position = posisi;
+			}
+			;
+			KecepatanVectorBit.x = -KecepatanVectorBit.x;
+			KecepatanVectorBit.y = -KecepatanVectorBit.y;
+		} else if (transform.position.x > atas_kanan.x && transform.position.y < bawah_kiri.y) {
+			{
+				float nilai = atas_kanan.x;
+				Vector3 posisi = transform.position;
+				posisi.x = nilai;
+				transform.position = posisi;
+			}
+			;
+			{
+				float nilai = bawah_kiri.y;
+				Vector3 posisi = transform.position;
+				posisi.y = nilai;
+				transform.position = posisi;
+			}
+			;
+			KecepatanVectorBit.x = -KecepatanVectorBit.x;
+			KecepatanVectorBit.y = -KecepatanVectorBit.y;
+		}
+		;
+		KecepatanVector = new Vector2(kecepatanX * KecepatanVectorBit.x, kecepatanY * KecepatanVectorBit.y);
+	}
+	
+	public void FixedUpdate() {
+		gameObject.rigidbody2D.velocity = KecepatanVector;
+	}
+}
