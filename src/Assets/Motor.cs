@@ -78,6 +78,33 @@ public partial class Motor : MonoBehaviour {
 		
 	}
 	
+	public virtual  void aktif1 () {
+			((SpriteRenderer)badan.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		badan.gameObject.rigidbody2D.mass = 0.5f;
+			((PolygonCollider2D)badan.gameObject.GetComponent(typeof(PolygonCollider2D))).enabled= true ;
+		
+		((SpriteRenderer)betis.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		betis.gameObject.rigidbody2D.mass = 0.5f;
+		
+		((SpriteRenderer)kepala.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		kepala.gameObject.rigidbody2D.mass = 0.5f;
+			((PolygonCollider2D)kepala.gameObject.GetComponent(typeof(PolygonCollider2D))).enabled= true;
+		
+		((SpriteRenderer)paha.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		paha.gameObject.rigidbody2D.mass = 0.5f;
+		((PolygonCollider2D)paha.gameObject.GetComponent(typeof(PolygonCollider2D))).enabled= true ;
+		
+		((SpriteRenderer)pundak.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		pundak.gameObject.rigidbody2D.mass = 0.5f;
+		
+		((SpriteRenderer)sepatu.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		sepatu.gameObject.rigidbody2D.mass = 0.5f;
+		
+		((SpriteRenderer)tangan.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;
+		tangan.gameObject.rigidbody2D.mass = 0.5f;
+		
+	}
+	
     public virtual  void aktif2 () {
 	
 			((SpriteRenderer)badan2.gameObject.GetComponent(typeof(SpriteRenderer))).enabled= true ;

@@ -1,0 +1,82 @@
+// The build list and its scenes, built in code as Unity's scene files would hold them: just the objects,
+// components, children and public fields that the scripts look up or read, with blank named sprites,
+// clips and styles. One world unit is 48 pixels under a camera of orthographicSize 5.
+using UnityEngine;
+
+public static partial class Scenes
+{
+	public static void Register()
+	{
+		Engine.Scenes.Clear();
+		Engine.Scenes.Add(("MenuAwal", MenuAwal));
+		Engine.Scenes.Add(("MenuUtamaInteraktif", MenuUtamaInteraktif));
+	}
+
+	public static GameObject Obj(string name, float x = 0, float y = 0, Transform parent = null)
+	{
+		var go = new GameObject(name);
+		go.transform.parent = parent;
+		go.transform.position = new Vector3(x, y, 0);
+		return go;
+	}
+
+	public static SpriteRenderer Show(GameObject go, string sprite)
+	{
+		var renderer = go.AddComponent<SpriteRenderer>();
+		renderer.sprite = new Sprite(sprite);
+		return renderer;
+	}
+
+	public static BoxCollider2D Box(GameObject go, float width, float height)
+	{
+		var box = go.AddComponent<BoxCollider2D>();
+		box.size = new Vector2(width, height);
+		return box;
+	}
+
+	public static GUIStyle Style(string name) => new GUIStyle { name = name };
+
+	static GameObject MainCamera(float x, float y, float size = 5)
+	{
+		var go = Obj("Main Camera", x, y);
+		go.transform.position = new Vector3(x, y, -10);
+		go.tag = "MainCamera";
+		go.AddComponent<Camera>().orthographicSize = size;
+		return go;
+	}
+
+	static GameObject Button(string name, float x, float y, float width, float height)
+	{
+		var go = Obj(name, x, y);
+		Show(go, name);
+		Box(go, width, height);
+		return go;
+	}
+
+	static void MenuAwal()
+	{
+		MainCamera(0, 0);
+		Show(Obj("Splash"), "Splash");
+		Obj("MenuAwalFix").AddComponent<MenuAwalFix>();
+	}
+
+	// Play, Sound, Facebook, Twitter, Instructions and Quit, in the camera's view.
+	static GameObject[] MainMenuButtons()
+	{
+		MainCamera(0, 0);
+		Show(Obj("Background"), "BackgroundMenu");
+		return new[]
+		{
+			Button("PlayButton", 0, 1.5f, 3, 1.2f), Button("SoundButton", -6, -3.5f, 1.2f, 1.2f), Button("FacebookButton", -4, -3.5f, 1.2f, 1.2f),
+			Button("TwiterButton", 4, -3.5f, 1.2f, 1.2f), Button("IntruksiButton", 0, -0.5f, 3, 1.2f), Button("QuitButton", 6, -3.5f, 1.2f, 1.2f),
+		};
+	}
+
+	static void MenuUtamaInteraktif()
+	{
+		var b = MainMenuButtons();
+		var menu = Obj("MenuUtama").AddComponent<MenuUtamaInteraktif>();
+		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
+		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+	}
+}
