@@ -52,11 +52,12 @@ public static class Host
 					Engine.Load(int.TryParse(w[1], out int index) ? index : w[1]);
 					break;
 				case "put":
-					var go = GameObject.Find(w[1]);
+					var name = string.Join(" ", w[1..^2]);
+					var go = GameObject.Find(name);
 					if (go == null)
-						Console.WriteLine("No object " + w[1]);
+						Console.WriteLine("No object " + name);
 					else
-						go.transform.position = new Vector3(F(2), F(3), go.transform.position.z);
+						go.transform.position = new Vector3(F(w.Length - 2), F(w.Length - 1), go.transform.position.z);
 					break;
 				case "look":
 					Look();

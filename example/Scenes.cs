@@ -10,6 +10,10 @@ public static partial class Scenes
 		Engine.Scenes.Clear();
 		Engine.Scenes.Add(("MenuAwal", MenuAwal));
 		Engine.Scenes.Add(("MenuUtamaInteraktif", MenuUtamaInteraktif));
+		Engine.Scenes.Add(("MenuUtamaFix", MenuUtamaFix));
+		Engine.Scenes.Add(("Menu", Menu));
+		Engine.Scenes.Add(("MenuIntruksiFix", MenuIntruksiFix));
+		Engine.Scenes.Add(("MenuCredit", MenuCredit));
 	}
 
 	public static GameObject Obj(string name, float x = 0, float y = 0, Transform parent = null)
@@ -45,6 +49,17 @@ public static partial class Scenes
 		return go;
 	}
 
+	// A menu scene's camera, with the background music that follows it.
+	static GameObject MenuCamera(float x, float y, float size = 5)
+	{
+		var camera = MainCamera(x, y, size);
+		var music = Obj("SoundBG").AddComponent<AudioSource>();
+		(music.clip, music.loop) = (new AudioClip("MusikMenu"), true);
+		music.Play();
+		music.gameObject.AddComponent<SoundBGControl>();
+		return camera;
+	}
+
 	static GameObject Button(string name, float x, float y, float width, float height)
 	{
 		var go = Obj(name, x, y);
@@ -63,7 +78,7 @@ public static partial class Scenes
 	// Play, Sound, Facebook, Twitter, Instructions and Quit, in the camera's view.
 	static GameObject[] MainMenuButtons()
 	{
-		MainCamera(0, 0);
+		MenuCamera(0, 0);
 		Show(Obj("Background"), "BackgroundMenu");
 		return new[]
 		{
@@ -78,5 +93,38 @@ public static partial class Scenes
 		var menu = Obj("MenuUtama").AddComponent<MenuUtamaInteraktif>();
 		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
 		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+	}
+
+	static void MenuUtamaFix()
+	{
+		var b = MainMenuButtons();
+		var menu = Obj("MenuUtama").AddComponent<MenuUtamaFix>();
+		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
+		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+		var ads = Obj("Iklan");
+		ads.AddComponent<MenuAds>();
+		ads.AddComponent<AdStandIn>();
+	}
+
+	static void Menu()
+	{
+		MenuCamera(0, 0);
+		Obj("MenuUtama").AddComponent<MenuUtama>().customGuiStyle = Style("Start");
+	}
+
+	// The strip of instruction pages, dragged within x -39..6.
+	static void MenuIntruksiFix()
+	{
+		MenuCamera(0, 0);
+		var intruksi = Obj("Intruksi").AddComponent<Intruksi>();
+		intruksi.Menu = Obj("Menu", 6, 0);
+		Show(intruksi.Menu, "Intruksi");
+		(intruksi.customGuiStyle1, intruksi.customGuiStyle99) = (Style("Back"), Style("Loading"));
+	}
+
+	static void MenuCredit()
+	{
+		MenuCamera(0, 0);
+		Obj("Credit").AddComponent<CreditMenuFix>().customGuiStyle99 = Style("Credit");
 	}
 }

@@ -59,6 +59,7 @@ namespace UnityEngine
 			objects.Clear();
 			coroutines.Clear();
 			touching.Clear();
+			Drawn.Clear();
 			loadedLevel = index;
 			Console.WriteLine("Scene loaded: " + index + " " + Scenes[index].name);
 			Scenes[index].build();

@@ -40,3 +40,69 @@ public class MenuTests : GameTest
 		Assert.True(Engine.Quitted);
 	}
 }
+
+public class OlderMenuTests : GameTest
+{
+	[Fact]
+	public void J3_older_main_menu_sound_play_instructions_quit()
+	{
+		PlayerPrefs.SetInt("Sound", 1);
+		Run("scene MenuUtamaFix", "click 112 72");
+		Assert.Equal((0, "SoundOff"), (PlayerPrefs.GetInt("Sound"), Get<SpriteRenderer>("SoundButton").sprite.name));
+		Run("click 400 216", "frames 50");
+		Assert.Equal("MenuIntruksiFix", Scene);
+		Assert.Contains("'MenuLevelFix'", Run("scene MenuUtamaFix", "click 400 312", "frames 50"));
+		Run("scene MenuUtamaFix", "click 688 72");
+		Assert.True(Engine.Quitted);
+	}
+
+	[Fact]
+	public void J4_oldest_main_menu_opens_the_gui_pages()
+	{
+		Assert.Contains("'MenuLevel1'", Run("scene Menu", "click 400 222"));
+	}
+
+	[Fact]
+	public void J10_instruction_strip_drags_within_its_ends_and_goes_back()
+	{
+		Run("scene MenuIntruksiFix");
+		for (int i = 0; i < 4; i++)
+			Run("drag 700 240 100 240 30");
+		Assert.Equal(-39, Get<Transform>("Menu").position.x);
+		for (int i = 0; i < 4; i++)
+			Run("drag 100 240 700 240 30");
+		Assert.Equal(6, Get<Transform>("Menu").position.x);
+		Run("click 400 40");
+		Assert.Contains(Engine.Drawn, d => d.StartsWith("box (0, 0, 800, 480) Loading"));
+		Run("frames 50");
+		Assert.Equal("MenuUtamaInteraktif", Scene);
+	}
+
+	[Fact]
+	public void J11_credits_go_back_on_a_tap()
+	{
+		Run("scene MenuCredit", "click 100 100");
+		Assert.Equal("MenuUtamaInteraktif", Scene);
+	}
+
+	[Fact]
+	public void J12_menu_ads_send_Start3_on_a_three()
+	{
+		string output = "";
+		for (int i = 0; i < 300 && !output.Contains("Iklan tayang="); i++)
+			output = Run("scene MenuUtamaFix", "frames 1");
+		Assert.Contains("Iklan tayang=3\nAd would show (Start3)", output);
+	}
+
+	[Fact]
+	public void J13_background_sound_follows_the_camera_and_the_sound_pref()
+	{
+		PlayerPrefs.SetInt("Sound", 0);
+		Run("scene MenuCredit", "put Main Camera 3 2", "frames 1");
+		Assert.True(AudioListener.pause);
+		Assert.Equal(new Vector3(3, 2, -5), Get<Transform>("SoundBG").position);
+		PlayerPrefs.SetInt("Sound", 1);
+		Run("scene MenuCredit", "frames 1");
+		Assert.False(AudioListener.pause);
+	}
+}

@@ -63,6 +63,7 @@ public class MenuUtamaFix : MonoBehaviour
 				print("play");
 				
 				Loading_a=true;
+				StartCoroutine(TunguLoading("MenuLevelFix"));
 			}
 			
 			if(SoundButton.collider2D. OverlapPoint ((Vector2)worldMousePos1))
@@ -96,6 +97,7 @@ public class MenuUtamaFix : MonoBehaviour
 			{
 				print("play5");
 				Loading_a=true;
+				StartCoroutine(TunguLoading("MenuIntruksiFix"));
 			}
 			
 			if(QuitButton.collider2D. OverlapPoint ((Vector2)worldMousePos1))
