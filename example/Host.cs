@@ -33,7 +33,7 @@ public static class Host
 					break;
 				case "drag":
 					int steps = N(5, 10);
-					for (int i = 0; i <= steps; i++)
+					for (int i = 0; i < steps; i++)
 						Mouse(F(1) + (F(3) - F(1)) * i / steps, F(2) + (F(4) - F(2)) * i / steps, true);
 					Mouse(F(3), F(4), false);
 					break;

@@ -12,6 +12,11 @@ public static partial class Scenes
 		Engine.Scenes.Add(("MenuUtamaInteraktif", MenuUtamaInteraktif));
 		Engine.Scenes.Add(("MenuUtamaFix", MenuUtamaFix));
 		Engine.Scenes.Add(("Menu", Menu));
+		Engine.Scenes.Add(("MenuLevelInteraktif", MenuLevelInteraktif));
+		Engine.Scenes.Add(("MenuLevelInteraktif2", MenuLevelInteraktif2));
+		Engine.Scenes.Add(("MenuLevelFix", MenuLevelFix));
+		Engine.Scenes.Add(("MenuLevel", MenuLevel));
+		Engine.Scenes.Add(("MenuLevel1", MenuLevel1));
 		Engine.Scenes.Add(("MenuIntruksiFix", MenuIntruksiFix));
 		Engine.Scenes.Add(("MenuCredit", MenuCredit));
 	}

@@ -88,6 +88,7 @@ namespace UnityEngine
 		public AudioSource audio => gameObject.audio;
 
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
+		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		internal virtual Component Clone() => (Component)MemberwiseClone();
 	}

@@ -104,7 +104,7 @@ namespace UnityEngine
 				r.x += offset.x;
 				r.y += offset.y;
 			}
-			Engine.Drawn.Add(kind + " " + r + " " + style?.name + (text == "" ? "" : " \"" + text + "\"")
+			Engine.Drawn.Add(kind + " " + r + (style == null ? "" : " " + style.name) + (text == "" ? "" : " \"" + text + "\"")
 				+ " at " + (int)(r.x + r.width / 2) + " " + (int)(Screen.height - r.y - r.height / 2));
 			return r;
 		}

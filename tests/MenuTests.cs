@@ -34,7 +34,8 @@ public class MenuTests : GameTest
 
 		Run("click 400 312");
 		Assert.Contains(Engine.Drawn, d => d.StartsWith("box (0, 0, 800, 480) Loading"));
-		Assert.Contains("'MenuLevelInteraktif'", Run("frames 50"));
+		Run("frames 50");
+		Assert.Equal("MenuLevelInteraktif", Scene);
 
 		Run("scene MenuUtamaInteraktif", "click 688 72");
 		Assert.True(Engine.Quitted);
@@ -51,7 +52,8 @@ public class OlderMenuTests : GameTest
 		Assert.Equal((0, "SoundOff"), (PlayerPrefs.GetInt("Sound"), Get<SpriteRenderer>("SoundButton").sprite.name));
 		Run("click 400 216", "frames 50");
 		Assert.Equal("MenuIntruksiFix", Scene);
-		Assert.Contains("'MenuLevelFix'", Run("scene MenuUtamaFix", "click 400 312", "frames 50"));
+		Run("scene MenuUtamaFix", "click 400 312", "frames 50");
+		Assert.Equal("MenuLevelFix", Scene);
 		Run("scene MenuUtamaFix", "click 688 72");
 		Assert.True(Engine.Quitted);
 	}
@@ -59,7 +61,8 @@ public class OlderMenuTests : GameTest
 	[Fact]
 	public void J4_oldest_main_menu_opens_the_gui_pages()
 	{
-		Assert.Contains("'MenuLevel1'", Run("scene Menu", "click 400 222"));
+		Run("scene Menu", "click 400 222");
+		Assert.Equal("MenuLevel1", Scene);
 	}
 
 	[Fact]
