@@ -103,7 +103,7 @@ public static class Host
 		foreach (var go in Engine.objects)
 		{
 			var t = go.transform;
-			var text = go.name + " " + t.position + " rot " + t.eulerAngles.z.ToString("F0");
+			var text = go.name + " (" + t.position.x.ToString("F2") + ", " + t.position.y.ToString("F2") + ") rot " + t.eulerAngles.z.ToString("F0");
 			if (go.GetComponent<SpriteRenderer>() is SpriteRenderer sr)
 				text += !sr.enabled ? " hidden" : " sprite " + sr.sprite?.name + (sr.color.a < 1 ? " alpha " + sr.color.a.ToString("F2") : "");
 			if (go.rigidbody2D is Rigidbody2D body && (body.velocity.magnitude > 0 || body.angularVelocity != 0))

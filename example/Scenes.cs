@@ -9,6 +9,11 @@ public static partial class Scenes
 	{
 		Engine.Scenes.Clear();
 		Engine.Scenes.Add(("MenuAwal", MenuAwal));
+		for (int i = 1; i < 76; i++)
+		{
+			int level = i;
+			Engine.Scenes.Add(("Level" + level, () => Level(level)));
+		}
 		Engine.Scenes.Add(("MenuUtamaInteraktif", MenuUtamaInteraktif));
 		Engine.Scenes.Add(("MenuUtamaFix", MenuUtamaFix));
 		Engine.Scenes.Add(("Menu", Menu));
