@@ -107,8 +107,58 @@ public static partial class Scenes
 		var tutorial = Obj("Tutorial").AddComponent<TutorialPlay>();
 		(tutorial.IsiTutorial, tutorial.TargetMuncul) = ("Tutorial_" + n, 3);
 		Styles(tutorial);
+		Rope(player);
+		LevelObjects();
+	}
+
+	static void Rope(GameObject player)
+	{
 		var line = Obj("Linerender");
 		line.AddComponent<LineRenderer>();
 		line.AddComponent<Linerender>().player = player;
+	}
+
+	// One of each level object, past the finish but the cannon and the boost pad.
+	static void LevelObjects()
+	{
+		var cannon = Obj("Meriam", 20, 1).AddComponent<Muncrat1>();
+		Show(cannon.gameObject, "Meriam");
+		(cannon.WaktuMuncrat, cannon.Tenaga, cannon.Jumlah) = (2, 50, 1);
+		cannon.Peluru = Engine.Prefab(Solid("Peluru", "Untagged", 0, 0, 0.2f, 0.2f));
+		cannon.Peluru.AddComponent<Rigidbody2D>();
+		cannon.Peluru.AddComponent<Muncrat2>().waktu = 20;
+		Solid("Atap", "tanah", 20, 4, 4, 2);
+
+		var block = Solid("Unstable", "tanah", 50, 3, 1, 1);
+		block.AddComponent<Rigidbody2D>();
+		var unstable = block.AddComponent<Unstable1>();
+		(unstable.SensorHANCUR, unstable.waktuhancur) = (true, 30);
+		unstable.Pecahan = Engine.Prefab(Solid("Pecahan", "Untagged", 0, 0, 0.25f, 0.25f));
+		unstable.Pecahan.AddComponent<Rigidbody2D>();
+		unstable.Pecahan.AddComponent<Unstable2>().waktuhancur = 50;
+
+		var pad = Obj("Akselerasi", -20, 1).AddComponent<Akselerasi>();
+		Show(pad.gameObject, "Akselerasi");
+		(pad.jarak, pad.dorongan) = (3, 100);
+
+		var spinner = Obj("Rotasi", 60, 3);
+		Show(spinner, "Rotasi");
+		spinner.AddComponent<Rigidbody2D>();
+		spinner.AddComponent<Rotasi>().KecepatanSudut = 90;
+
+		var platform = Obj("Platform", 70, 2);
+		Show(platform, "Platform");
+		platform.AddComponent<Rigidbody2D>();
+		var moving = platform.AddComponent<Translasi2Arah>();
+		(moving.TempatTujuan, moving.Kecepatan) = (Obj("TempatTujuan", 74, 4).transform, 1);
+
+		var blink = Obj("Blink", 80, 3);
+		Show(blink, "Blink");
+		blink.AddComponent<Blink>();
+
+		var poly = Obj("PolyRender", 90, 2);
+		poly.AddComponent<PolygonCollider2D>().SetPath(0, new[] { new Vector2(-1, 0), new Vector2(1, 0), new Vector2(0, 1.5f) });
+		poly.AddComponent<LineRenderer>();
+		poly.AddComponent<PolyRender>();
 	}
 }

@@ -85,24 +85,35 @@ public static partial class Scenes
 		Obj("MenuAwalFix").AddComponent<MenuAwalFix>();
 	}
 
-	// Play, Sound, Facebook, Twitter, Instructions and Quit, in the camera's view.
+	// Play, Sound, Facebook, Twitter, Instructions and Quit, in the camera's view about x -93, where the
+	// main menu's cloud drifts.
 	static GameObject[] MainMenuButtons()
 	{
-		MenuCamera(0, 0);
-		Show(Obj("Background"), "BackgroundMenu");
+		MenuCamera(-93, 0);
+		Show(Obj("Background", -93, 0), "BackgroundMenu");
 		return new[]
 		{
-			Button("PlayButton", 0, 1.5f, 3, 1.2f), Button("SoundButton", -6, -3.5f, 1.2f, 1.2f), Button("FacebookButton", -4, -3.5f, 1.2f, 1.2f),
-			Button("TwiterButton", 4, -3.5f, 1.2f, 1.2f), Button("IntruksiButton", 0, -0.5f, 3, 1.2f), Button("QuitButton", 6, -3.5f, 1.2f, 1.2f),
+			Button("PlayButton", -93, 1.5f, 3, 1.2f), Button("SoundButton", -99, -3.5f, 1.2f, 1.2f), Button("FacebookButton", -97, -3.5f, 1.2f, 1.2f),
+			Button("TwiterButton", -89, -3.5f, 1.2f, 1.2f), Button("IntruksiButton", -93, -0.5f, 3, 1.2f), Button("QuitButton", -87, -3.5f, 1.2f, 1.2f),
 		};
 	}
 
+	// The main menu, with the demo bike hanging from a ceiling (its body turned up, so that the net anchors
+	// up and to the left of it) and the drifting cloud.
 	static void MenuUtamaInteraktif()
 	{
 		var b = MainMenuButtons();
 		var menu = Obj("MenuUtama").AddComponent<MenuUtamaInteraktif>();
 		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
 		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+		var demo = Player(-86, -1.5f);
+		demo.GetComponent<MenuGame>().enabled = false;
+		demo.AddComponent<AnimasiMenu>();
+		GameObject.Find("body_motor").transform.rotation = Quaternion.Euler(0, 0, 100);
+		Solid("Langit", "tanah", -87, 4, 6, 1).AddComponent<Rigidbody2D>();
+		FollowCamera(Camera.main.gameObject, demo, GameObject.Find("Background").transform, 1000, 1000, 1000, 1000);
+		Rope(demo);
+		Show(Obj("Awan", -93, 4), "Awan").gameObject.AddComponent<AnimasiAwan>();
 	}
 
 	static void MenuUtamaFix()

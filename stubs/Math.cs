@@ -62,6 +62,8 @@ namespace UnityEngine
 		internal float angle;
 
 		public static Quaternion identity => new Quaternion();
+
+		public static Quaternion Euler(float x, float y, float z) => new Quaternion { angle = z };
 	}
 
 	public struct Color

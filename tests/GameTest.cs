@@ -30,6 +30,16 @@ public abstract class GameTest
 		return output.ToString().Substring(start);
 	}
 
+	// A level, its tutorial already seen.
+	protected string Play(int level = 1)
+	{
+		PlayerPrefs.SetInt("Tutorial_" + level, 1);
+		return Run("scene " + level, "frames 1");
+	}
+
+	protected static T P<T>() where T : Component => Get<T>("player1");
+	protected static Rigidbody2D Body(string part) => Get<Rigidbody2D>(part);
+
 	protected static string Scene => Engine.Scenes[Engine.loadedLevel].name;
 
 	protected static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();

@@ -5,15 +5,6 @@ using Xunit;
 // Level 1 as the example builds it; `put` carries the bike where the physics would.
 public class LevelTests : GameTest
 {
-	string Play(int level = 1)
-	{
-		PlayerPrefs.SetInt("Tutorial_" + level, 1);
-		return Run("scene " + level, "frames 1");
-	}
-
-	static T P<T>() where T : Component => Get<T>("player1");
-	static Rigidbody2D Body(string part) => Get<Rigidbody2D>(part);
-
 	[Fact]
 	public void J14_up_turns_the_rear_wheel_by_facing_down_stops_left_right_turn_the_body()
 	{
@@ -228,11 +219,11 @@ public class LevelTests : GameTest
 	public void J23_camera_follows_the_bike_within_its_bounds_and_the_engine_sound_follows_up()
 	{
 		Play();
-		Run("put player1 20 1", "frames 1");
-		Assert.Equal((20f, 3.9f), (Get<Transform>("Main Camera").position.x, Get<Transform>("Main Camera").position.y));
-		Assert.Equal(20, Get<Transform>("Background").position.x);
+		Run("put player1 12 1", "frames 1");
+		Assert.Equal((12f, 3.9f), (Get<Transform>("Main Camera").position.x, Get<Transform>("Main Camera").position.y));
+		Assert.Equal(12, Get<Transform>("Background").position.x);
 		Run("put player1 150 1", "frames 1");
-		Assert.Equal(20, Get<Transform>("Main Camera").position.x);
+		Assert.Equal(12, Get<Transform>("Main Camera").position.x);
 		var engine = Get<AudioSource>("Main Camera");
 		Run("key UpArrow 60");
 		Assert.Equal((1.5f, 1f), (engine.pitch, engine.volume), new ApproximateFloats());
