@@ -99,8 +99,8 @@ public static class Host
 	// Each object of the scene, where it stands, what it shows and sounds; then what GUI drew in the last frame.
 	static void Look()
 	{
-		Console.WriteLine("scene " + Engine.loadedLevel + " " + Engine.Scenes[Engine.loadedLevel].name + ", time scale " + Time.timeScale + ", audio paused " + AudioListener.pause);
-		foreach (var go in Engine.objects)
+		Console.WriteLine("scene " + Engine.LoadedLevel + " " + Engine.Scenes[Engine.LoadedLevel].name + ", time scale " + Time.timeScale + ", audio paused " + AudioListener.pause);
+		foreach (var go in Engine.Objects)
 		{
 			var t = go.transform;
 			var text = go.name + " (" + t.position.x.ToString("F2") + ", " + t.position.y.ToString("F2") + ") rot " + t.eulerAngles.z.ToString("F0");

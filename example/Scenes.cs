@@ -26,7 +26,7 @@ public static partial class Scenes
 		Engine.Scenes.Add(("MenuCredit", MenuCredit));
 	}
 
-	public static GameObject Obj(string name, float x = 0, float y = 0, Transform parent = null)
+	static GameObject Obj(string name, float x = 0, float y = 0, Transform parent = null)
 	{
 		var go = new GameObject(name);
 		go.transform.parent = parent;
@@ -34,40 +34,39 @@ public static partial class Scenes
 		return go;
 	}
 
-	public static SpriteRenderer Show(GameObject go, string sprite)
+	static SpriteRenderer Show(GameObject go, string sprite)
 	{
 		var renderer = go.AddComponent<SpriteRenderer>();
 		renderer.sprite = new Sprite(sprite);
 		return renderer;
 	}
 
-	public static BoxCollider2D Box(GameObject go, float width, float height)
+	static BoxCollider2D Box(GameObject go, float width, float height)
 	{
 		var box = go.AddComponent<BoxCollider2D>();
 		box.size = new Vector2(width, height);
 		return box;
 	}
 
-	public static GUIStyle Style(string name) => new GUIStyle { name = name };
+	static GUIStyle Style(string name) => new GUIStyle { name = name };
 
-	static GameObject MainCamera(float x, float y, float size = 5)
+	static GameObject MainCamera(float x, float y)
 	{
 		var go = Obj("Main Camera", x, y);
 		go.transform.position = new Vector3(x, y, -10);
 		go.tag = "MainCamera";
-		go.AddComponent<Camera>().orthographicSize = size;
+		go.AddComponent<Camera>();
 		return go;
 	}
 
 	// A menu scene's camera, with the background music that follows it.
-	static GameObject MenuCamera(float x, float y, float size = 5)
+	static void MenuCamera(float x, float y)
 	{
-		var camera = MainCamera(x, y, size);
+		MainCamera(x, y);
 		var music = Obj("SoundBG").AddComponent<AudioSource>();
 		(music.clip, music.loop) = (new AudioClip("MusikMenu"), true);
 		music.Play();
 		music.gameObject.AddComponent<SoundBGControl>();
-		return camera;
 	}
 
 	static GameObject Button(string name, float x, float y, float width, float height)

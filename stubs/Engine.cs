@@ -14,14 +14,14 @@ namespace UnityEngine
 	{
 		// The build list: index, name and the code that builds the scene.
 		public static readonly List<(string name, Action build)> Scenes = new List<(string, Action)>();
-		public static readonly List<GameObject> objects = new List<GameObject>();
+		public static readonly List<GameObject> Objects = new List<GameObject>();
 		internal static readonly List<Object> destroys = new List<Object>();
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, double at)> coroutines = new List<(MonoBehaviour, IEnumerator, double)>();
 		internal static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static int? pendingLoad;
 		internal static double time;
-		public static int loadedLevel;
+		public static int LoadedLevel;
 		public static bool Quitted;
 
 		// Input of the next frame, set by the host; the previous frame's is kept for GetKeyDown/Up.
@@ -38,40 +38,41 @@ namespace UnityEngine
 		// A prefab is an object kept out of the scene.
 		public static GameObject Prefab(GameObject go)
 		{
-			objects.Remove(go);
-			go.inScene = false;
+			Objects.Remove(go);
 			foreach (var child in go.transform.children)
 				Prefab(child.gameObject);
 			return go;
 		}
 
+		static int IndexOf(object level) => level is int i ? (i < Scenes.Count ? i : -1) : Scenes.FindIndex(s => s.name == (string)level);
+
 		// Builds the scene at once; an unknown one prints an error and nothing changes.
 		public static void Load(object level)
 		{
-			int index = level is int i ? i : Scenes.FindIndex(s => s.name == (string)level);
-			if (index < 0 || index >= Scenes.Count)
+			int index = IndexOf(level);
+			if (index < 0)
 			{
 				Console.WriteLine("Level '" + level + "' couldn't be loaded because it is not in the build list");
 				return;
 			}
-			foreach (var o in objects)
+			foreach (var o in Objects)
 				o.destroyed = true;
-			objects.Clear();
+			Objects.Clear();
 			coroutines.Clear();
 			touching.Clear();
 			Drawn.Clear();
-			loadedLevel = index;
+			LoadedLevel = index;
 			Console.WriteLine("Scene loaded: " + index + " " + Scenes[index].name);
 			Scenes[index].build();
 		}
 
+		// At the end of the frame.
 		internal static void RequestLoad(object level)
 		{
-			int index = level is int i ? i : Scenes.FindIndex(s => s.name == (string)level);
-			if (index < 0 || index >= Scenes.Count)
+			if (IndexOf(level) < 0)
 				Load(level);
 			else
-				pendingLoad = index;
+				pendingLoad = IndexOf(level);
 		}
 
 		internal static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
@@ -133,7 +134,7 @@ namespace UnityEngine
 			return true;
 		}
 
-		static List<MonoBehaviour> Scripts(bool started) => objects.ToArray().SelectMany(o => o.components.OfType<MonoBehaviour>())
+		static List<MonoBehaviour> Scripts(bool started) => Objects.ToArray().SelectMany(o => o.components.OfType<MonoBehaviour>())
 			.Where(s => s.enabled && s.started == started).ToList();
 
 		static void CallAll(string name)
@@ -165,9 +166,10 @@ namespace UnityEngine
 					coroutines.RemoveAt(i--);
 				else if (time + 1e-6 >= coroutines[i].at)
 				{
-					int count = coroutines.Count;
+					var routine = coroutines[i].routine;
 					Resume(i);
-					i -= count - coroutines.Count;
+					if (i >= coroutines.Count || coroutines[i].routine != routine)
+						i--;
 				}
 			}
 			Drawn.Clear();
@@ -191,7 +193,7 @@ namespace UnityEngine
 				c.gameObject.components.Remove(c);
 			else if (o is GameObject go)
 			{
-				objects.Remove(go);
+				Objects.Remove(go);
 				go.transform.parent?.children.Remove(go.transform);
 				foreach (var child in go.transform.children.ToArray())
 					Remove(child.gameObject);
@@ -209,7 +211,7 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static int loadedLevel => Engine.loadedLevel;
+		public static int loadedLevel => Engine.LoadedLevel;
 
 		public static void LoadLevel(string name) => Engine.RequestLoad(name);
 		public static void LoadLevel(int index) => Engine.RequestLoad(index);

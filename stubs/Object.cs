@@ -33,7 +33,6 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		internal readonly List<Component> components = new List<Component>();
-		internal bool inScene;
 
 		// A new object joins the running scene.
 		public GameObject(string name)
@@ -41,8 +40,7 @@ namespace UnityEngine
 			this.name = name;
 			transform = new Transform();
 			Attach(transform);
-			inScene = true;
-			Engine.objects.Add(this);
+			Engine.Objects.Add(this);
 		}
 
 		public Transform transform { get; }
@@ -52,7 +50,7 @@ namespace UnityEngine
 		public Renderer renderer => GetComponent<Renderer>();
 		public AudioSource audio => GetComponent<AudioSource>();
 
-		public static GameObject Find(string name) => Engine.objects.Find(o => o.name == name && !o.destroyed);
+		public static GameObject Find(string name) => Engine.Objects.Find(o => o.name == name && !o.destroyed);
 
 		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));

@@ -104,7 +104,7 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		static IEnumerable<Collider2D> Colliders() => Engine.objects.SelectMany(o => o.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
+		static IEnumerable<Collider2D> Colliders() => Engine.Objects.SelectMany(o => o.components.OfType<Collider2D>()).Where(c => c.enabled).ToList();
 
 		// The nearest collider that the ray enters; one that holds the origin is passed over.
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
@@ -142,7 +142,7 @@ namespace UnityEngine
 		// After the bodies have moved: overlapping colliders on different objects, one with a body, collide.
 		internal static void Step()
 		{
-			foreach (var body in Engine.objects.SelectMany(o => o.components.OfType<Rigidbody2D>()).ToList())
+			foreach (var body in Engine.Objects.SelectMany(o => o.components.OfType<Rigidbody2D>()).ToList())
 			{
 				body.transform.position += (Vector3)(body.velocity * 0.02f);
 				body.transform.angle += body.angularVelocity * 0.02f;

@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		public float orthographicSize = 5;
 
-		public static Camera main => Engine.objects.Find(o => o.tag == "MainCamera" && o.GetComponent<Camera>() is Camera c && c.enabled)?.GetComponent<Camera>();
+		public static Camera main => Engine.Objects.Find(o => o.tag == "MainCamera" && o.GetComponent<Camera>() is Camera c && c.enabled)?.GetComponent<Camera>();
 
 		float UnitsPerPixel => 2 * orthographicSize / Screen.height;
 
@@ -36,10 +36,10 @@ namespace UnityEngine
 
 	public class LineRenderer : Renderer
 	{
-		public float startWidth;
-		public float endWidth;
-		public Color startColor;
-		public Color endColor;
+		internal float startWidth;
+		internal float endWidth;
+		internal Color startColor;
+		internal Color endColor;
 		public Vector3[] positions = new Vector3[0];
 
 		public void SetWidth(float start, float end) => (startWidth, endWidth) = (start, end);
@@ -65,7 +65,7 @@ namespace UnityEngine
 		public float volume = 1;
 		public bool loop;
 		public bool mute;
-		public bool isPlaying;
+		internal bool isPlaying;
 
 		public void Play() => isPlaying = true;
 

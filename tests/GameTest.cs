@@ -40,7 +40,7 @@ public abstract class GameTest
 	protected static T P<T>() where T : Component => Get<T>("player1");
 	protected static Rigidbody2D Body(string part) => Get<Rigidbody2D>(part);
 
-	protected static string Scene => Engine.Scenes[Engine.loadedLevel].name;
+	protected static string Scene => Engine.Scenes[Engine.LoadedLevel].name;
 
 	protected static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
 }

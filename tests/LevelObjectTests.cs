@@ -5,7 +5,7 @@ using Xunit;
 
 public class LevelObjectTests : GameTest
 {
-	static int Count(string name) => Engine.objects.Count(o => o.name == name);
+	static int Count(string name) => Engine.Objects.Count(o => o.name == name);
 
 	[Fact]
 	public void J24_cannon_fires_Jumlah_bullets_every_WaktuMuncrat_and_a_resting_bullet_goes()

@@ -43,7 +43,7 @@ public class LevelSelectTests : GameTest
 		Assert.Equal(-99, menu.transform.position.x);
 
 		Run("click 304 192", "frames 50");
-		Assert.Equal(2, Engine.loadedLevel);
+		Assert.Equal(2, Engine.LoadedLevel);
 		PlayerPrefs.SetInt("CurentLevel", 5);
 		Run("scene MenuLevelInteraktif", "frames 1");
 		Assert.Equal(-115, Get<Transform>("MenuLevelInteraktif").position.x);
@@ -77,7 +77,7 @@ public class LevelSelectTests : GameTest
 			Run("drag 500 470 500 20 20");
 		Assert.Equal(32, menu.transform.position.y);
 		Run("click 208 96", "frames 50");
-		Assert.Equal(2, Engine.loadedLevel);
+		Assert.Equal(2, Engine.LoadedLevel);
 
 		PlayerPrefs.SetInt("CurentLevel", 10);
 		Assert.Contains("tidak main,main Level=10", Run("scene MenuLevelInteraktif2", "click 208 336", "frames 50"));
@@ -96,7 +96,7 @@ public class LevelSelectTests : GameTest
 		Assert.Equal("Num_0 Num_1 Num_0 Num_7", Digits(GameObject.Find("BestTimer(Clone)"), "a_1", "a_2", "a_3", "a_4"));
 
 		Run("click 198 192", "frames 50");
-		Assert.Equal(2, Engine.loadedLevel);
+		Assert.Equal(2, Engine.LoadedLevel);
 		Run("scene MenuLevelFix", "drag 600 240 130 240 20");
 		var at = Camera.main.WorldToScreenPoint(Get<Transform>("Level10").position);
 		Assert.Contains("tidak main,main Level=10", Run($"click {at.x} {at.y}", "frames 50"));

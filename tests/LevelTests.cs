@@ -138,7 +138,7 @@ public class LevelTests : GameTest
 		Assert.True(P<MenuGame>().RecordMuncul);
 		Assert.Contains(Engine.Drawn, d => d.StartsWith("box (456, 240, 80, 80) NumGuiStyle4"));
 		Run("click 395 120");
-		Assert.Equal(2, Engine.loadedLevel);
+		Assert.Equal(2, Engine.LoadedLevel);
 	}
 
 	[Fact]
