@@ -6,10 +6,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	// Orthographic, on the 800 x 480 screen.
+	// Orthographic (size 5), on the 800 x 480 screen.
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 5;
+		const float orthographicSize = 5;
 
 		public static Camera main => Engine.Objects.Find(o => o.tag == "MainCamera" && o.GetComponent<Camera>() is Camera c && c.enabled)?.GetComponent<Camera>();
 
