@@ -65,9 +65,11 @@ namespace UnityEngine
 		public float volume = 1;
 		public bool loop;
 		public bool mute;
-		internal bool isPlaying;
 
-		public void Play() => isPlaying = true;
+		// Nothing is heard.
+		public void Play()
+		{
+		}
 
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => Console.WriteLine("Sound: " + clip?.name);
 	}
