@@ -1,5 +1,6 @@
 // The level scenes 1..75 (one builder): player1 on the ground, a wall tagged "tanah" within the net's reach
-// ahead of it, a "pasak" at x 30 and the finish at x 40, for `put` to carry the bike to.
+// ahead of it and one out of reach behind it, a "pasak" at x 30 and the finish at x 40, for `put` to carry
+// the bike to.
 using System;
 using UnityEngine;
 
@@ -102,13 +103,14 @@ public static partial class Scenes
 		FollowCamera(MainCamera(0, 2), player, Show(Obj("Background", 0, 2), "BackgroundLevel").transform, -10, -5, 100, 20);
 		Solid("Ground", "tanah", 0, -1, 400, 2).AddComponent<Rigidbody2D>();
 		Solid("Wall", "tanah", 7, 5, 2, 10).AddComponent<Rigidbody2D>();
+		Solid("WallLeft", "tanah", -25, 5, 2, 10).AddComponent<Rigidbody2D>();
 		Solid("Pasak", "pasak", 30, 0.5f, 1, 1);
 		Solid("Finish", "Untagged", 40, 1, 1, 2).AddComponent<Finish>();
 		var tutorial = Obj("Tutorial").AddComponent<TutorialPlay>();
 		(tutorial.IsiTutorial, tutorial.TargetMuncul) = ("Tutorial_" + n, 3);
 		Styles(tutorial);
 		Rope(player);
-		LevelObjects();
+		LevelObjects(n);
 	}
 
 	static void Rope(GameObject player)
@@ -118,12 +120,13 @@ public static partial class Scenes
 		line.AddComponent<Linerender>().player = player;
 	}
 
-	// One of each level object, past the finish but the cannon and the boost pad.
-	static void LevelObjects()
+	// One of each level object, past the finish but the cannon and the boost pad. The cannon fires 1, 2 or 3
+	// bullets: 1 in Level1, 2 in Level2, 3 in Level3, 1 in Level4 and so on.
+	static void LevelObjects(int n)
 	{
 		var cannon = Obj("Meriam", 20, 1).AddComponent<Muncrat1>();
 		Show(cannon.gameObject, "Meriam");
-		(cannon.WaktuMuncrat, cannon.Tenaga, cannon.Jumlah) = (2, 50, 1);
+		(cannon.WaktuMuncrat, cannon.Tenaga, cannon.Jumlah) = (2, 50, (n - 1) % 3 + 1);
 		cannon.Peluru = Engine.Prefab(Solid("Peluru", "Untagged", 0, 0, 0.2f, 0.2f));
 		cannon.Peluru.AddComponent<Rigidbody2D>();
 		cannon.Peluru.AddComponent<Muncrat2>().waktu = 20;

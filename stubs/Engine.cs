@@ -24,13 +24,15 @@ namespace UnityEngine
 		public static int LoadedLevel;
 		public static bool Quitted;
 
-		// Input of the next frame, set by the host; the previous frame's is kept for GetKeyDown/Up.
+		// Input of the next frame, set by the host; the previous frame's is kept for GetKeyDown/Up, and where
+		// button 0 last went down for GUI.Button.
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
 		public static bool MouseHeld;
 		public static Vector3 MousePosition;
 		public static Touch[] Touches = new Touch[0];
 		internal static HashSet<KeyCode> previousKeys = new HashSet<KeyCode>();
 		internal static bool previousMouse;
+		internal static Vector3 pressedAt;
 
 		// What GUI drew in the last frame, one line each.
 		public static readonly List<string> Drawn = new List<string>();
@@ -178,6 +180,8 @@ namespace UnityEngine
 				Remove(o);
 			destroys.Clear();
 			previousKeys = new HashSet<KeyCode>(Keys);
+			if (Input.GetMouseButtonDown(0))
+				pressedAt = MousePosition;
 			previousMouse = MouseHeld;
 			if (pendingLoad is int level)
 			{

@@ -91,7 +91,7 @@ namespace UnityEngine
 	}
 
 	// In OnGUI: GUI pixels, origin top-left, y down, offset by BeginGroup. A button is pressed in the frame in
-	// which mouse button 0 is released inside it.
+	// which mouse button 0 is released inside it, after it went down inside it.
 	public static class GUI
 	{
 		static readonly Stack<Vector2> groups = new Stack<Vector2>();
@@ -117,9 +117,10 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text, GUIStyle style)
 		{
 			var r = Draw("button", position, style, text);
-			var mouse = Input.mousePosition;
-			return Input.GetMouseButtonUp(0) && r.Contains(new Vector2(mouse.x, Screen.height - mouse.y));
+			return Input.GetMouseButtonUp(0) && Inside(r, Input.mousePosition) && Inside(r, Engine.pressedAt);
 		}
+
+		static bool Inside(Rect r, Vector3 mouse) => r.Contains(new Vector2(mouse.x, Screen.height - mouse.y));
 
 		public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue)
 		{

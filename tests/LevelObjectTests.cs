@@ -16,25 +16,23 @@ public class LevelObjectTests : GameTest
 		var velocity = GameObject.Find("Peluru(Clone)").rigidbody2D.velocity;
 		Assert.Equal(0, velocity.x, 3);
 		Assert.Equal(1, velocity.y, 3);
-		var cannon = Get<Muncrat1>("Meriam");
-		(cannon.Jumlah, cannon.Waktu) = (2, 0);
-		Run("frames 1");
-		Assert.Equal(3, Count("Peluru(Clone)"));
-		(cannon.Jumlah, cannon.Waktu) = (3, 0);
-		Run("frames 1");
-		Assert.Equal(6, Count("Peluru(Clone)"));
-
 		Run("put Peluru(Clone) 0 -0.5", "frames 21");
-		Assert.Equal(6, Count("Peluru(Clone)"));
+		Assert.Equal(1, Count("Peluru(Clone)"));
 		Run("frames 1");
-		Assert.Equal(5, Count("Peluru(Clone)"));
+		Assert.Equal(0, Count("Peluru(Clone)"));
+
+		foreach (int level in new[] { 2, 3 })
+		{
+			Play(level);
+			Run("frames 101");
+			Assert.Equal(level, Count("Peluru(Clone)"));
+		}
 	}
 
 	[Fact]
 	public void J25_block_touched_by_the_player_breaks_into_8_pieces_that_vanish()
 	{
 		Play();
-		Get<Unstable1>("Unstable").SensorHANCUR = false;
 		Assert.DoesNotContain("Sound: Hancur", Run("put player1 50 2.5", "frames 31"));
 		Assert.Contains("Sound: Hancur", Run("frames 1"));
 		Assert.Null(GameObject.Find("Unstable"));

@@ -131,7 +131,8 @@ public class LevelSelectTests : GameTest
 	[Fact]
 	public void J9_gui_pages_turn_by_arrow_and_swipe_and_go_home()
 	{
-		Run("scene MenuLevel1", "click 759 287", "drag 600 300 150 300 5");
+		Run("scene MenuLevel1", "click 759 287");
+		Assert.Equal("Tambah\n", Run("drag 600 300 150 300 5"));
 		Assert.Equal(3, Get<MenuLevel1>("MenuLevel1").MenuLevel);
 		Run("click 46 287");
 		Assert.Equal(2, Get<MenuLevel1>("MenuLevel1").MenuLevel);

@@ -74,13 +74,14 @@ public class LevelTests : GameTest
 	public void Net_out_of_reach_is_a_free_rope_gone_half_a_second_later()
 	{
 		Play();
-		Assert.Contains("jaring keluar2_kanan", Run("put player1 -10 0", "key Space"));
+		Assert.Contains("jaring keluar2_kiri", Run("key Z", "key Space"));
 		var jaring = P<Jaring>();
 		Assert.Equal((2, 39), (jaring.jenisjaring, jaring.balls.Count));
 		Run("frames 22");
 		Assert.Equal(39, jaring.balls.Count);
 		Run("frames 3");
 		Assert.Equal((false, 0), (jaring.jaring, jaring.balls.Count));
+		Assert.Contains("Sound: Balik", Run("key Z"));
 	}
 
 	[Fact]
@@ -187,8 +188,7 @@ public class LevelTests : GameTest
 		Assert.Equal(0, P<MenuGame>().Waktumain_detik);
 		Run("click 315 240", "frames 1");
 		Assert.Equal((false, 1f), (P<MenuGame>().pause, Time.timeScale));
-		Run("click 750 440", "click 395 240", "frames 1");
-		Assert.Equal((false, 1f), (P<MenuGame>().pause, Time.timeScale));
+		Assert.Contains("Scene loaded: 1 Level1", Run("click 750 440", "click 395 240"));
 		Run("click 750 440", "click 475 240");
 		Assert.Equal("MenuUtamaInteraktif", Scene);
 	}
