@@ -85,26 +85,26 @@ public static partial class Scenes
 	}
 
 	// Play, Sound, Facebook, Twitter, Instructions and Quit, in the camera's view about x -93, where the
-	// main menu's cloud drifts.
-	static GameObject[] MainMenuButtons()
+	// main menu's cloud drifts, and the main menu script T that reads them.
+	static void MainMenu<T>() where T : MonoBehaviour
 	{
 		MenuCamera(-93, 0);
 		Show(Obj("Background", -93, 0), "BackgroundMenu");
-		return new[]
+		var b = new[]
 		{
 			Button("PlayButton", -93, 1.5f, 3, 1.2f), Button("SoundButton", -99, -3.5f, 1.2f, 1.2f), Button("FacebookButton", -97, -3.5f, 1.2f, 1.2f),
 			Button("TwiterButton", -89, -3.5f, 1.2f, 1.2f), Button("IntruksiButton", -93, -0.5f, 3, 1.2f), Button("QuitButton", -87, -3.5f, 1.2f, 1.2f),
 		};
+		dynamic menu = Obj("MenuUtama").AddComponent<T>();
+		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
+		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
 	}
 
 	// The main menu, with the demo bike hanging from a ceiling (its body turned up, so that the net anchors
 	// up and to the left of it) and the drifting cloud.
 	static void MenuUtamaInteraktif()
 	{
-		var b = MainMenuButtons();
-		var menu = Obj("MenuUtama").AddComponent<MenuUtamaInteraktif>();
-		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
-		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+		MainMenu<MenuUtamaInteraktif>();
 		var demo = Player(-86, -1.5f);
 		demo.GetComponent<MenuGame>().enabled = false;
 		demo.AddComponent<AnimasiMenu>();
@@ -117,10 +117,7 @@ public static partial class Scenes
 
 	static void MenuUtamaFix()
 	{
-		var b = MainMenuButtons();
-		var menu = Obj("MenuUtama").AddComponent<MenuUtamaFix>();
-		(menu.PlayButton, menu.SoundButton, menu.FacebookButton, menu.TwiterButton, menu.IntruksiButton, menu.QuitButton) = (b[0], b[1], b[2], b[3], b[4], b[5]);
-		(menu.SoundSprite1, menu.SoundSprite2, menu.customGuiStyle99) = (new Sprite("SoundOn"), new Sprite("SoundOff"), Style("Loading"));
+		MainMenu<MenuUtamaFix>();
 		var ads = Obj("Iklan");
 		ads.AddComponent<MenuAds>();
 		ads.AddComponent<AdStandIn>();

@@ -18,7 +18,6 @@ namespace UnityEngine
 		internal static readonly List<Object> destroys = new List<Object>();
 		static readonly List<(MonoBehaviour owner, IEnumerator routine, double at)> coroutines = new List<(MonoBehaviour, IEnumerator, double)>();
 		internal static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
-		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static int? pendingLoad;
 		internal static double time;
 		public static int LoadedLevel;
@@ -119,10 +118,8 @@ namespace UnityEngine
 		// Calls the script's method of that name, if it has one; an exception is printed, as Unity logs it.
 		internal static bool Call(MonoBehaviour script, string name, params object[] args)
 		{
-			var key = (script.GetType(), name);
-			if (!methods.TryGetValue(key, out var method))
-				methods[key] = method = script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
-					args.Select(a => a.GetType()).ToArray(), null);
+			var method = script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
+				args.Select(a => a.GetType()).ToArray(), null);
 			if (method == null)
 				return false;
 			try

@@ -24,7 +24,6 @@ namespace UnityEngine
 		}
 
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public static implicit operator bool(Object o) => o != null;
 		public override bool Equals(object o) => ReferenceEquals(this, o);
 		public override int GetHashCode() => base.GetHashCode();
 	}
@@ -81,12 +80,9 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public string tag => gameObject.tag;
 		public Rigidbody2D rigidbody2D => gameObject.rigidbody2D;
-		public Collider2D collider2D => gameObject.collider2D;
-		public Renderer renderer => gameObject.renderer;
 		public AudioSource audio => gameObject.audio;
 
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		internal virtual Component Clone() => (Component)MemberwiseClone();
 	}
@@ -103,13 +99,6 @@ namespace UnityEngine
 		public static void print(object message) => Console.WriteLine(message);
 
 		public void StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-
-		internal override Component Clone()
-		{
-			var copy = (MonoBehaviour)base.Clone();
-			copy.started = false;
-			return copy;
-		}
 	}
 
 	public class WaitForSeconds

@@ -45,7 +45,7 @@ namespace UnityEngine
 
 	public class PolygonCollider2D : Collider2D
 	{
-		List<Vector2[]> paths = new List<Vector2[]>();
+		readonly List<Vector2[]> paths = new List<Vector2[]>();
 
 		public int pathCount => paths.Count;
 
@@ -62,13 +62,6 @@ namespace UnityEngine
 		{
 			var points = paths.SelectMany(p => p).ToList();
 			return Around(new Vector2(points.Min(p => p.x), points.Min(p => p.y)), new Vector2(points.Max(p => p.x), points.Max(p => p.y)));
-		}
-
-		internal override Component Clone()
-		{
-			var copy = (PolygonCollider2D)base.Clone();
-			copy.paths = new List<Vector2[]>(paths);
-			return copy;
 		}
 	}
 

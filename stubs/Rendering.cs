@@ -11,7 +11,7 @@ namespace UnityEngine
 	{
 		const float orthographicSize = 5;
 
-		public static Camera main => Engine.Objects.Find(o => o.tag == "MainCamera" && o.GetComponent<Camera>() is Camera c && c.enabled)?.GetComponent<Camera>();
+		public static Camera main => Engine.Objects.Find(o => o.tag == "MainCamera")?.GetComponent<Camera>();
 
 		float UnitsPerPixel => 2 * orthographicSize / Screen.height;
 
@@ -36,14 +36,17 @@ namespace UnityEngine
 
 	public class LineRenderer : Renderer
 	{
-		internal float startWidth;
-		internal float endWidth;
-		internal Color startColor;
-		internal Color endColor;
 		public Vector3[] positions = new Vector3[0];
 
-		public void SetWidth(float start, float end) => (startWidth, endWidth) = (start, end);
-		public void SetColors(Color start, Color end) => (startColor, endColor) = (start, end);
+		// Nothing is drawn: width and colours are not kept.
+		public void SetWidth(float start, float end)
+		{
+		}
+
+		public void SetColors(Color start, Color end)
+		{
+		}
+
 		public void SetVertexCount(int count) => Array.Resize(ref positions, count);
 		public void SetPosition(int index, Vector3 position) => positions[index] = position;
 	}

@@ -8,10 +8,10 @@ namespace Boo.Lang.Runtime
 	{
 		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
 
-		// A raycast that hit nothing and a destroyed object equal null, as their own == says.
+		// A raycast that hit nothing equals null, as its conversion to bool says.
 		public static bool EqualityOperator(object lhs, object rhs) => Equals(AsNull(lhs), AsNull(rhs));
 
-		static object AsNull(object o) => o is UnityEngine.RaycastHit2D hit && !hit || o is UnityEngine.Object u && u == null ? null : o;
+		static object AsNull(object o) => o is UnityEngine.RaycastHit2D hit && !hit ? null : o;
 	}
 }
 

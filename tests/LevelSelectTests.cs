@@ -17,7 +17,7 @@ public class LevelSelectTests : GameTest
 	}
 
 	static string Digits(object button, params string[] children) =>
-		string.Join(" ", children.Select(c => ((GameObject)button).transform.Find(c).GetComponent<SpriteRenderer>().sprite.name));
+		string.Join(" ", children.Select(c => ((GameObject)button).transform.Find(c).gameObject.GetComponent<SpriteRenderer>().sprite.name));
 
 	const string Number = "Angka_1_1 Angka_2_1 Angka_2_2", Time = "Angka_3_1 Angka_3_2 Angka_3_3 Angka_3_4";
 

@@ -226,14 +226,10 @@ public class LevelTests : GameTest
 		Assert.Equal(12, Get<Transform>("Main Camera").position.x);
 		var engine = Get<AudioSource>("Main Camera");
 		Run("key UpArrow 60");
-		Assert.Equal((1.5f, 1f), (engine.pitch, engine.volume), new ApproximateFloats());
+		Assert.Equal(1.5f, engine.pitch, 0.02f);
+		Assert.Equal(1f, engine.volume, 0.02f);
 		Run("frames 60");
-		Assert.Equal((1f, 0.5f), (engine.pitch, engine.volume), new ApproximateFloats());
-	}
-
-	class ApproximateFloats : System.Collections.Generic.IEqualityComparer<(float, float)>
-	{
-		public bool Equals((float, float) a, (float, float) b) => System.Math.Abs(a.Item1 - b.Item1) < 0.02f && System.Math.Abs(a.Item2 - b.Item2) < 0.02f;
-		public int GetHashCode((float, float) a) => 0;
+		Assert.Equal(1f, engine.pitch, 0.02f);
+		Assert.Equal(0.5f, engine.volume, 0.02f);
 	}
 }
