@@ -285,7 +285,9 @@ namespace UnityEngine
 			? File.ReadAllLines(FilePath).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
 			: new Dictionary<string, int>();
 
-		public static int GetInt(string key) => Prefs.TryGetValue(key, out int value) ? value : 0;
+		public static int GetInt(string key) => GetInt(key, 0);
+
+		public static int GetInt(string key, int defaultValue) => Prefs.TryGetValue(key, out int value) ? value : defaultValue;
 
 		public static void SetInt(string key, int value)
 		{

@@ -7,11 +7,6 @@ namespace Boo.Lang.Runtime
 	public static class RuntimeServices
 	{
 		public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-
-		// A raycast that hit nothing equals null, as its conversion to bool says.
-		public static bool EqualityOperator(object lhs, object rhs) => Equals(AsNull(lhs), AsNull(rhs));
-
-		static object AsNull(object o) => o is UnityEngine.RaycastHit2D hit && !hit ? null : o;
 	}
 }
 

@@ -85,6 +85,11 @@ public class LevelObjectTests : GameTest
 		Assert.InRange(platform.transform.position.x, 70, 74.1f);
 		Run("frames 250");
 		Assert.True(platform.velocity.x > 0);
+
+		Run("scene 1", "put TempatTujuan 74 2", "frames 250");
+		platform = Get<Rigidbody2D>("Platform");
+		Assert.True(platform.velocity.x < 0);
+		Assert.InRange(platform.transform.position.x, 70, 74.1f);
 	}
 
 	[Fact]

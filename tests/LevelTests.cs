@@ -82,6 +82,10 @@ public class LevelTests : GameTest
 		Run("frames 3");
 		Assert.Equal((false, 0), (jaring.jaring, jaring.balls.Count));
 		Assert.Contains("Sound: Balik", Run("key Z"));
+
+		Play();
+		Assert.Contains("jaring keluar2_kanan", Run("put player1 0 50", "frames 1", "key Space"));
+		Assert.Equal((2, 39), (P<Jaring>().jenisjaring, P<Jaring>().balls.Count));
 	}
 
 	[Fact]
@@ -150,6 +154,10 @@ public class LevelTests : GameTest
 		Play();
 		Run("frames 100", "put player1 40 0", "frames 103");
 		Assert.Equal((0, 1, false), (PlayerPrefs.GetInt("Level_1_y"), PlayerPrefs.GetInt("Level_1_z"), P<MenuGame>().RecordMuncul));
+
+		Play(2);
+		Run("frames 100", "put player1 40 0", "frames 103");
+		Assert.Equal((0, 4, true), (PlayerPrefs.GetInt("Level_2_y"), PlayerPrefs.GetInt("Level_2_z"), P<MenuGame>().RecordMuncul));
 	}
 
 	[Fact]
@@ -181,13 +189,14 @@ public class LevelTests : GameTest
 	[Fact]
 	public void J20_pause_stops_time_and_offers_resume_restart_and_menu()
 	{
+		PlayerPrefs.SetInt("Sound", 0);
 		Play();
 		Run("click 750 440", "frames 1");
 		Assert.Equal((true, 0f, true), (P<MenuGame>().pause, Time.timeScale, Get<AudioSource>("Main Camera").mute));
 		Run("frames 50");
 		Assert.Equal(0, P<MenuGame>().Waktumain_detik);
 		Run("click 315 240", "frames 1");
-		Assert.Equal((false, 1f), (P<MenuGame>().pause, Time.timeScale));
+		Assert.Equal((false, 1f, true), (P<MenuGame>().pause, Time.timeScale, AudioListener.pause));
 		Assert.Contains("Scene loaded: 1 Level1", Run("click 750 440", "click 395 240"));
 		Run("click 750 440", "click 475 240");
 		Assert.Equal("MenuUtamaInteraktif", Scene);

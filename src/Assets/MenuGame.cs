@@ -41,7 +41,7 @@ public class MenuGame : MonoBehaviour {
 		{//kondisikan ketika masuk dalam level
 			pause =false;
 			bantuan_pause=false;
-			AudioListener.pause = false;
+			AudioListener.pause = PlayerPrefs.GetInt("Sound") == 0;
 		}
 	
 
@@ -270,7 +270,7 @@ if (GUI.Button((new Rect(namax - ukuran, pausex + ukuran*1.5f, ukuran , ukuran )
 			
 	if ( PlayerPrefs.GetInt(bisa) == 0 )	PlayerPrefs.SetInt(bisa, 1);
 	
-	waktuawaldetik = PlayerPrefs.GetInt(tetik) + PlayerPrefs.GetInt(menit) *60;
+	waktuawaldetik = PlayerPrefs.GetInt(tetik, 99) + PlayerPrefs.GetInt(menit, 99) *60;
 	waktuawalmenit = Waktumain_detik + Waktumain_menit*60;
 	
 		if (waktuawaldetik > waktuawalmenit){

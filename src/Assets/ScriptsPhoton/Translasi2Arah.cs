@@ -45,7 +45,7 @@ public class Translasi2Arah : MonoBehaviour {
 	}
 	
 	public void Update() {
-		if (transform.position.x > atas_kanan.x && transform.position.y > atas_kanan.y) {
+		if ((transform.position.x > atas_kanan.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y > atas_kanan.y || bawah_kiri.y == atas_kanan.y)) {
 			{
 				float nilai = atas_kanan.x;
 				Vector3 posisi = transform.position;
@@ -62,7 +62,7 @@ public class Translasi2Arah : MonoBehaviour {
 			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
-		} else if (transform.position.x < bawah_kiri.x && transform.position.y < bawah_kiri.y) {
+		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
 			{
 				float nilai = bawah_kiri.x;
 				Vector3 posisi = transform.position;
@@ -79,7 +79,7 @@ public class Translasi2Arah : MonoBehaviour {
 			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
-		} else if (transform.position.x < bawah_kiri.x && transform.position.y > atas_kanan.y) {
+		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y > atas_kanan.y || bawah_kiri.y == atas_kanan.y)) {
 			{
 				float nilai = bawah_kiri.x;
 				Vector3 posisi = transform.position;
@@ -96,7 +96,7 @@ public class Translasi2Arah : MonoBehaviour {
 			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
-		} else if (transform.position.x > atas_kanan.x && transform.position.y < bawah_kiri.y) {
+		} else if ((transform.position.x > atas_kanan.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
 			{
 				float nilai = atas_kanan.x;
 				Vector3 posisi = transform.position;

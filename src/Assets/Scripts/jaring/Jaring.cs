@@ -379,13 +379,12 @@ public class Jaring : MonoBehaviour
 			return;
 		}
 		RaycastHit2D hasilTembak = Physics2D.Raycast((Vector2)bantuan.transform.position, (Vector2)arah_jaring);
-		if (RuntimeServices.EqualityOperator(hasilTembak, null))
+		if (hasilTembak)
 		{
-			return;
+			distance = Vector2.Distance(hasilTembak.point, (Vector2)bantuan.transform.position);
+			print("jarak=" + distance + ":" + hasilTembak.collider.tag);
 		}
-		distance = Vector2.Distance(hasilTembak.point, (Vector2)bantuan.transform.position);
-		print("jarak=" + distance + ":" + hasilTembak.collider.tag);
-		if (!(distance >= cekjarakmax()) && hasilTembak.collider.tag == "tanah")
+		if (hasilTembak && !(distance >= cekjarakmax()) && hasilTembak.collider.tag == "tanah")
 		{
 			if (((Motor)gameObject.GetComponent(typeof(Motor))).hadapkanan)
 			{
