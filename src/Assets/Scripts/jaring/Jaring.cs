@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Jaring : MonoBehaviour
@@ -41,10 +38,6 @@ public class Jaring : MonoBehaviour
 		timerturun = 0.30000001f;
 		posisi_awal_jaring = Vector3.zero;
 		arah_jaring = Vector3.zero;
-	}
-
-	public virtual void Main()
-	{
 	}
 
 	public virtual void Start()
@@ -340,12 +333,9 @@ public class Jaring : MonoBehaviour
 	{
 		if (!((MenuGame)gameObject.GetComponent(typeof(MenuGame))).pause && !((GameOver)gameObject.GetComponent(typeof(GameOver))).bb && !((GameOver)gameObject.GetComponent(typeof(GameOver))).Menang)
 		{
-			IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(balls);
-			while (enumerator.MoveNext())
+			foreach (object item in balls)
 			{
-				object item = enumerator.Current;
 				GameObject bola = item as GameObject;
-				UnityRuntimeServices.Update(enumerator, item);
 				UnityEngine.Object.Destroy(bola);
 			}
 			balls = new ArrayList();
