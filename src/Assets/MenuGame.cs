@@ -347,7 +347,4 @@ GUI.Box (new Rect(namax -(rectukuran*1.24f)+(rectukuran*2.5f) ,  pausex +( rectu
 
 	
 	}
-	
-	public virtual  void Main () {
-	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public partial class Motor : MonoBehaviour {
+public class Motor : MonoBehaviour {
 	
 	
 	public bool hadapkanan ;
@@ -242,8 +242,5 @@ public partial class Motor : MonoBehaviour {
    			}
  
 		
-	}
-	
-	 public virtual  void Main () {
 	}
 }

@@ -255,8 +255,4 @@ public class MenuLevel : MonoBehaviour
 		print (shootPos + ":" + JumKena);
 		return JumKena;
 	}
-
-	public	 void Main ()
-	{
-	}
 }

@@ -246,8 +246,4 @@ public class MenuLevel1 : MonoBehaviour
 			print ("15");
 
 	}
-
-	public	 void Main ()
-	{
-	}
 }

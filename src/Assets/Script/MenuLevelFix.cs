@@ -172,7 +172,4 @@ public class MenuLevelFix : MonoBehaviour
 			}
 		}	
 	}
-	public	 void Main ()
-	{
-	}
 }

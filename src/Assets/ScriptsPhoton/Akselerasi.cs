@@ -26,7 +26,6 @@ public class Akselerasi : MonoBehaviour {
 					((Camera2)Camera.main.GetComponent(typeof(Camera2))).SuaraAkselerasi(transform.position);
 					bantuan = true;
 				}
-				;
 				((Motor)player1.gameObject.GetComponent(typeof(Motor))).badan.gameObject.rigidbody2D.AddForce(b);
 				((Motor)player1.gameObject.GetComponent(typeof(Motor))).betis.gameObject.rigidbody2D.AddForce(b);
 				((Motor)player1.gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce(b);
@@ -48,6 +47,5 @@ public class Akselerasi : MonoBehaviour {
 				((Motor)player1.gameObject.GetComponent(typeof(Motor))).tangan2.gameObject.rigidbody2D.AddForce(b);
 			} else bantuan = false;
 		}
-		;
 	}
 }

@@ -32,7 +32,6 @@ public class Camera2 : MonoBehaviour {
 		MuteUtama = PlayerPrefs.GetInt("Sound");
 		print("loko==="+((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled);
 		if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled == a) gameObject.SendMessage("Start2");
-		;
 	}
 	
 	public void OnDestroy() {
@@ -72,7 +71,6 @@ public class Camera2 : MonoBehaviour {
 					a.x = z;
 					Background.transform.position = a;
 				}
-				;
 				if (cekbatasY()) {
 					float b = target.transform.position.y + 2;
 					Vector3 c = transform.position;
@@ -83,9 +81,7 @@ public class Camera2 : MonoBehaviour {
 					e.y = d;
 					Background.transform.position = e;
 				}
-				;
 			}
-			;
 		} else {
 			if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).TimeGameOver > 0 && sekali1) {
 				Vector3 pos = ((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).body_motor.transform.position;
@@ -93,21 +89,17 @@ public class Camera2 : MonoBehaviour {
 				gameObject.SendMessage("showcuk");
 				sekali1 = false;
 			}
-			;
 			if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).TimeMenang > 0 && sekali2) {
 				AudioSource.PlayClipAtPoint(clipp3, transform.position);
 				gameObject.SendMessage("showcuk");
 				sekali2 = false;
 			}
-			;
 		}
-		;
 		if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).bb || ((GameOver)player.gameObject.GetComponent(typeof(GameOver))).Menang) {
 			if (!Suara1.mute) {
 				Suara1.mute = true;
 				AudioListener.pause = true;
 			}
-			;
 		} else if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).pause) {
 			Suara1.mute = true;
 			AudioListener.pause = true;
@@ -117,12 +109,10 @@ public class Camera2 : MonoBehaviour {
 				Suara1.pitch = Suara1.pitch + 0.01f;
 				Suara1.volume = Suara1.pitch - 1 + 0.5f;
 			}
-			;
 		} else if (!(Suara1.pitch <= 1)) {
 			Suara1.pitch = Suara1.pitch - 0.01f;
 			Suara1.volume = Suara1.pitch - 1 + 0.5f;
 		}
-		;
 	}
 	
 	public bool cekbatasX() {
@@ -134,7 +124,6 @@ public class Camera2 : MonoBehaviour {
 		float y3 = batas_kamera_atas_kanan.transform.position.y;
 		var f = false;
 		if (x1 > x2 && x1 < x3)  f = true; else f = false;
-		;
 		return f;
 	}
 	
@@ -147,7 +136,6 @@ public class Camera2 : MonoBehaviour {
 		float y3 = batas_kamera_atas_kanan.transform.position.y;
 		var f = false;
 		if (y1 > y2 && y1 < y3)  f = true; else f = false;
-		;
 		return f;
 	}
 }

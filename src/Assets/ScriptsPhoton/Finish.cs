@@ -15,6 +15,5 @@ public class Finish : MonoBehaviour {
 			if (((GameOver)Lakon.gameObject.GetComponent(typeof(GameOver))).TimeMenang == 0) ((GameOver)Lakon.gameObject.GetComponent(typeof(GameOver))).TimeMenang = 100;
 			Destroy(gameObject);
 		}
-		;
 	}
 }

@@ -27,7 +27,6 @@ public class Linerender : MonoBehaviour {
 						g = -((Motor)player.gameObject.GetComponent(typeof(Motor))).body_motor.transform.right * 0.5f;
 						e = ((Motor)player.gameObject.GetComponent(typeof(Motor))).body_motor.transform.up * 0.26f;
 					}
-					;
 					var h = f + g + e;
 					a.SetPosition(i, h);
 				} else {
@@ -51,21 +50,16 @@ public class Linerender : MonoBehaviour {
 							var s = r.transform.position;
 							a.SetPosition(i, s);
 						}
-						;
 					} else {
 						var t = ((Jaring)player.gameObject.GetComponent(typeof(Jaring))).balls[i - 1] as GameObject;
 						var u = t.transform.position;
 						a.SetPosition(i, u);
 					}
-					;
 				}
-				;
 			}
-			;
 		} else {
 			var v = (LineRenderer)GetComponent(typeof(LineRenderer));
 			v.SetVertexCount(0);
 		}
-		;
 	}
 }

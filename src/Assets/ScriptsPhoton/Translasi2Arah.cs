@@ -23,7 +23,6 @@ public class Translasi2Arah : MonoBehaviour {
 			bawah_kiri.x = transform.position.x;
 			atas_kanan.x = TempatTujuan.transform.position.x;
 		}
-		;
 		if (transform.position.y > TempatTujuan.transform.position.y) {
 			KecepatanVectorBit.y = -1;
 			bawah_kiri.y = TempatTujuan.transform.position.y;
@@ -33,7 +32,6 @@ public class Translasi2Arah : MonoBehaviour {
 			bawah_kiri.y = transform.position.y;
 			atas_kanan.y = TempatTujuan.transform.position.y;
 		}
-		;
 		Vector2 b = TempatTujuan.transform.position;
 		selisih = b - PosisiAwal;
 		float c = Mathf.Atan(selisih.y / selisih.x);
@@ -52,14 +50,12 @@ public class Translasi2Arah : MonoBehaviour {
 				posisi.x = nilai;
 				transform.position = posisi;
 			}
-			;
 			{
 				float nilai = atas_kanan.y;
 				Vector3 posisi = transform.position;
 				posisi.y = nilai;
 				transform.position = posisi;
 			}
-			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
@@ -69,14 +65,12 @@ public class Translasi2Arah : MonoBehaviour {
 				posisi.x = nilai;
 				transform.position = posisi;
 			}
-			;
 			{
 				float nilai = bawah_kiri.y;
 				Vector3 posisi = transform.position;
 				posisi.y = nilai;
 				transform.position = posisi;
 			}
-			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y > atas_kanan.y || bawah_kiri.y == atas_kanan.y)) {
@@ -86,14 +80,12 @@ public class Translasi2Arah : MonoBehaviour {
 				posisi.x = nilai;
 				transform.position = posisi;
 			}
-			;
 			{
 				float nilai = atas_kanan.y;
 				Vector3 posisi = transform.position;
 				posisi.y = nilai;
 				transform.position = posisi;
 			}
-			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x > atas_kanan.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
@@ -103,18 +95,15 @@ public class Translasi2Arah : MonoBehaviour {
 				posisi.x = nilai;
 				transform.position = posisi;
 			}
-			;
 			{
 				float nilai = bawah_kiri.y;
 				Vector3 posisi = transform.position;
 				posisi.y = nilai;
 				transform.position = posisi;
 			}
-			;
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		}
-		;
 		KecepatanVector = new Vector2(kecepatanX * KecepatanVectorBit.x, kecepatanY * KecepatanVectorBit.y);
 	}
 	

@@ -20,10 +20,6 @@ public class MotorSpeed : MonoBehaviour
 
 	public GameObject body_motor2;
 
-	public MotorSpeed()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.arahkiri = false;

@@ -30,10 +30,6 @@ public class MultiTouch : MonoBehaviour
 
 	public int awalX;
 
-	public MultiTouch()
-	{
-	}
-
 	public virtual void Start()
 	{
 		float buttonSize = (float)(Screen.width / 10) * 1.3f;

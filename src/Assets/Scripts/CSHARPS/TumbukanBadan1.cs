@@ -8,10 +8,6 @@ public class TumbukanBadan1 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanBadan1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

@@ -8,10 +8,6 @@ public class TumbukanBadan2 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanBadan2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

@@ -8,10 +8,6 @@ public class TumbukanBan1 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanBan1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

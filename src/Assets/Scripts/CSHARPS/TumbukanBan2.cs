@@ -8,10 +8,6 @@ public class TumbukanBan2 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanBan2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

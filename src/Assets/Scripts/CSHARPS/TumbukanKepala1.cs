@@ -8,10 +8,6 @@ public class TumbukanKepala1 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanKepala1()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

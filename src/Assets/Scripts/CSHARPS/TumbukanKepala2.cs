@@ -8,10 +8,6 @@ public class TumbukanKepala2 : MonoBehaviour
 
 	public bool TumbukanPasak;
 
-	public TumbukanKepala2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.TumbukanTanah = false;

@@ -24,10 +24,6 @@ public class TutorialPlay : MonoBehaviour
 
 	public int Muncul;
 
-	public TutorialPlay()
-	{
-	}
-
 	public virtual void Start()
 	{
 		this.Muncul = -5;
