@@ -19,24 +19,20 @@ public class GameOver : MonoBehaviour
 
 	public virtual bool ceksemua ()
 	{
-		var flag = false;
-		if (TimeGameOver == 0 && TimeMenang == 0 && !bb && !Menang)
-			flag = true;
-		return flag;
+		return TimeGameOver == 0 && TimeMenang == 0 && !bb && !Menang;
 	}
 
 	public virtual void Update ()
 	{
-		var flag = true;
 		if (
 			((TumbukanBadan1)((Motor)gameObject.GetComponent (typeof(Motor))).badan.
-				gameObject.GetComponent (typeof(TumbukanBadan1))).TumbukanTanah == flag ||
+				gameObject.GetComponent (typeof(TumbukanBadan1))).TumbukanTanah ||
 			((TumbukanBadan2)((Motor)gameObject.GetComponent (typeof(Motor))).badan2.
-				gameObject.GetComponent (typeof(TumbukanBadan2))).TumbukanTanah == flag ||
+				gameObject.GetComponent (typeof(TumbukanBadan2))).TumbukanTanah ||
 			((TumbukanKepala1)((Motor)gameObject.GetComponent (typeof(Motor))).kepala.
-				gameObject.GetComponent (typeof(TumbukanKepala1))).TumbukanTanah == flag ||
+				gameObject.GetComponent (typeof(TumbukanKepala1))).TumbukanTanah ||
 			((TumbukanKepala2)((Motor)gameObject.GetComponent (typeof(Motor))).kepala2.
-				gameObject.GetComponent (typeof(TumbukanKepala2))).TumbukanTanah == flag) {
+				gameObject.GetComponent (typeof(TumbukanKepala2))).TumbukanTanah) {
 			if (TimeGameOver == 0) {
 				TimeGameOver = 100;
 				animasigameover1 ();
@@ -44,17 +40,17 @@ public class GameOver : MonoBehaviour
 		}
 		if (
 			((TumbukanBadan1)((Motor)gameObject.GetComponent (typeof(Motor))).badan.
-				gameObject.GetComponent (typeof(TumbukanBadan1))).TumbukanPasak == flag ||
+				gameObject.GetComponent (typeof(TumbukanBadan1))).TumbukanPasak ||
 			((TumbukanBadan2)((Motor)gameObject.GetComponent (typeof(Motor))).badan2.
-				gameObject.GetComponent (typeof(TumbukanBadan2))).TumbukanPasak == flag ||
+				gameObject.GetComponent (typeof(TumbukanBadan2))).TumbukanPasak ||
 			((TumbukanBan2)((Motor)gameObject.GetComponent (typeof(Motor))).roda_belakang.gameObject.
-				GetComponent (typeof(TumbukanBan2))).TumbukanPasak == flag ||
+				GetComponent (typeof(TumbukanBan2))).TumbukanPasak ||
 			((TumbukanBan1)((Motor)gameObject.GetComponent (typeof(Motor))).roda_depan.gameObject.
-				GetComponent (typeof(TumbukanBan1))).TumbukanPasak == flag ||
+				GetComponent (typeof(TumbukanBan1))).TumbukanPasak ||
 			((TumbukanKepala1)((Motor)gameObject.GetComponent (typeof(Motor))).kepala.
-				gameObject.GetComponent (typeof(TumbukanKepala1))).TumbukanPasak == flag ||
+				gameObject.GetComponent (typeof(TumbukanKepala1))).TumbukanPasak ||
 			((TumbukanKepala2)((Motor)gameObject.GetComponent (typeof(Motor))).kepala2.
-				gameObject.GetComponent (typeof(TumbukanKepala2))).TumbukanPasak == flag) {
+				gameObject.GetComponent (typeof(TumbukanKepala2))).TumbukanPasak) {
 			if (TimeGameOver == 0) {
 				TimeGameOver = 100;
 				animasigameover2 ();

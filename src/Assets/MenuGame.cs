@@ -22,8 +22,7 @@ public class MenuGame : MonoBehaviour {
 	
 	
 	public  void FixedUpdate () {
-		
-		var someBool = true;
+
 		if(Waktumain_menit<100)
 		{
 			Waktumain_per_detik +=0.02f;
@@ -37,7 +36,7 @@ public class MenuGame : MonoBehaviour {
 					}	
 		}
 		
-		if (bantuan_pause == someBool) 
+		if (bantuan_pause) 
 		{//kondisikan ketika masuk dalam level
 			pause =false;
 			bantuan_pause=false;

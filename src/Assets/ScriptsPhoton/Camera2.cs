@@ -20,7 +20,6 @@ public class Camera2 : MonoBehaviour {
 	public bool sekali2 = true;
 	public int MuteUtama = 1;
 	public void Start() {
-		bool a = true;
 		Suara1 = gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
 		Suara1.audio.clip = clipp1;
 		Suara1.pitch = 1;
@@ -31,7 +30,7 @@ public class Camera2 : MonoBehaviour {
 		sekali2 = true;
 		MuteUtama = PlayerPrefs.GetInt("Sound");
 		print("loko==="+((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled);
-		if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled == a) gameObject.SendMessage("Start2");
+		if (((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).enabled) gameObject.SendMessage("Start2");
 	}
 	
 	public void OnDestroy() {
@@ -54,32 +53,28 @@ public class Camera2 : MonoBehaviour {
 	}
 	
 	public void SuaraJaring2() {
-		Vector3 a = ((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).body_motor.transform.position;
-		AudioSource.PlayClipAtPoint(clipp5, a);
+		Vector3 pos = ((MotorSpeed)player.gameObject.GetComponent(typeof(MotorSpeed))).body_motor.transform.position;
+		AudioSource.PlayClipAtPoint(clipp5, pos);
 	}
 	
 	public void Update() {
 		if (((GameOver)player.gameObject.GetComponent(typeof(GameOver))).ceksemua()) {
 			if (!((MenuGame)player.gameObject.GetComponent(typeof(MenuGame))).pause) {
 				if (cekbatasX()) {
-					float x = target.transform.position.x;
-					Vector3 y = transform.position;
-					y.x = x;
-					transform.position = y;
-					float z = target.transform.position.x;
-					Vector3 a = Background.transform.position;
-					a.x = z;
-					Background.transform.position = a;
+					Vector3 posisi = transform.position;
+					posisi.x = target.transform.position.x;
+					transform.position = posisi;
+					Vector3 posisiLatar = Background.transform.position;
+					posisiLatar.x = target.transform.position.x;
+					Background.transform.position = posisiLatar;
 				}
 				if (cekbatasY()) {
-					float b = target.transform.position.y + 2;
-					Vector3 c = transform.position;
-					c.y = b;
-					transform.position = c;
-					float d = target.transform.position.y + 2;
-					Vector3 e = Background.transform.position;
-					e.y = d;
-					Background.transform.position = e;
+					Vector3 posisi = transform.position;
+					posisi.y = target.transform.position.y + 2;
+					transform.position = posisi;
+					Vector3 posisiLatar = Background.transform.position;
+					posisiLatar.y = target.transform.position.y + 2;
+					Background.transform.position = posisiLatar;
 				}
 			}
 		} else {
@@ -116,26 +111,16 @@ public class Camera2 : MonoBehaviour {
 	}
 	
 	public bool cekbatasX() {
-		float x1 = target.transform.position.x;
-		float y1 = target.transform.position.y + 2;
-		float x2 = batas_kamera_kiri_bawah.transform.position.x;
-		float y2 = batas_kamera_kiri_bawah.transform.position.y;
-		float x3 = batas_kamera_atas_kanan.transform.position.x;
-		float y3 = batas_kamera_atas_kanan.transform.position.y;
-		var f = false;
-		if (x1 > x2 && x1 < x3)  f = true; else f = false;
-		return f;
+		float x = target.transform.position.x;
+		float batasKiri = batas_kamera_kiri_bawah.transform.position.x;
+		float batasKanan = batas_kamera_atas_kanan.transform.position.x;
+		return x > batasKiri && x < batasKanan;
 	}
 	
 	public bool cekbatasY() {
-		float x1 = target.transform.position.x;
-		float y1 = target.transform.position.y + 2;
-		float x2 = batas_kamera_kiri_bawah.transform.position.x;
-		float y2 = batas_kamera_kiri_bawah.transform.position.y;
-		float x3 = batas_kamera_atas_kanan.transform.position.x;
-		float y3 = batas_kamera_atas_kanan.transform.position.y;
-		var f = false;
-		if (y1 > y2 && y1 < y3)  f = true; else f = false;
-		return f;
+		float y = target.transform.position.y + 2;
+		float batasBawah = batas_kamera_kiri_bawah.transform.position.y;
+		float batasAtas = batas_kamera_atas_kanan.transform.position.y;
+		return y > batasBawah && y < batasAtas;
 	}
 }
