@@ -11,9 +11,8 @@ public void Start ()
 }
 
 public void Update () {
-	float test = gameObject.transform.position.x + kecepatan;
 	Vector3 posisi = gameObject.transform.position;
-	posisi.x = test;
+	posisi.x = gameObject.transform.position.x + kecepatan;
 	gameObject.transform.position = posisi;
 	if (!(gameObject.transform.position.x >= -104))
 			kecepatan = -kecepatan;

@@ -5,10 +5,9 @@ public class Blink : MonoBehaviour {
 	public float aaa;
 	public float bbb;
 	public void Start() {
-		int a = 1;
-		Color b = ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color;
-		b.a = a;
-		((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color = b;
+		Color warna = ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color;
+		warna.a = 1;
+		((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color = warna;
 		aaa = 0.9f;
 		bbb = 0.03f;
 	}
@@ -16,10 +15,9 @@ public class Blink : MonoBehaviour {
 	public void FixedUpdate() {
 		aaa += bbb;
 		if (aaa >= 1 || aaa <= 0.1f) bbb = -bbb;
-		float c = aaa;
-		Color d = ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color;
-		d.a = c;
-		((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color = d;
+		Color warna = ((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color;
+		warna.a = aaa;
+		((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).color = warna;
 	}
 	
 	public void Update() {

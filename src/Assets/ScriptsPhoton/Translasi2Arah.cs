@@ -32,11 +32,11 @@ public class Translasi2Arah : MonoBehaviour {
 			bawah_kiri.y = transform.position.y;
 			atas_kanan.y = TempatTujuan.transform.position.y;
 		}
-		Vector2 b = TempatTujuan.transform.position;
-		selisih = b - PosisiAwal;
-		float c = Mathf.Atan(selisih.y / selisih.x);
-		kecepatanX = Mathf.Cos(c) * Kecepatan;
-		kecepatanY = Mathf.Sin(c) * Kecepatan;
+		Vector2 tujuan = TempatTujuan.transform.position;
+		selisih = tujuan - PosisiAwal;
+		float sudut = Mathf.Atan(selisih.y / selisih.x);
+		kecepatanX = Mathf.Cos(sudut) * Kecepatan;
+		kecepatanY = Mathf.Sin(sudut) * Kecepatan;
 		kecepatanX = Mathf.Abs(kecepatanX);
 		kecepatanY = Mathf.Abs(kecepatanY);
 		print("jarak="+selisih.magnitude);
@@ -45,60 +45,52 @@ public class Translasi2Arah : MonoBehaviour {
 	public void Update() {
 		if ((transform.position.x > atas_kanan.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y > atas_kanan.y || bawah_kiri.y == atas_kanan.y)) {
 			{
-				float nilai = atas_kanan.x;
 				Vector3 posisi = transform.position;
-				posisi.x = nilai;
+				posisi.x = atas_kanan.x;
 				transform.position = posisi;
 			}
 			{
-				float nilai = atas_kanan.y;
 				Vector3 posisi = transform.position;
-				posisi.y = nilai;
+				posisi.y = atas_kanan.y;
 				transform.position = posisi;
 			}
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
 			{
-				float nilai = bawah_kiri.x;
 				Vector3 posisi = transform.position;
-				posisi.x = nilai;
+				posisi.x = bawah_kiri.x;
 				transform.position = posisi;
 			}
 			{
-				float nilai = bawah_kiri.y;
 				Vector3 posisi = transform.position;
-				posisi.y = nilai;
+				posisi.y = bawah_kiri.y;
 				transform.position = posisi;
 			}
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x < bawah_kiri.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y > atas_kanan.y || bawah_kiri.y == atas_kanan.y)) {
 			{
-				float nilai = bawah_kiri.x;
 				Vector3 posisi = transform.position;
-				posisi.x = nilai;
+				posisi.x = bawah_kiri.x;
 				transform.position = posisi;
 			}
 			{
-				float nilai = atas_kanan.y;
 				Vector3 posisi = transform.position;
-				posisi.y = nilai;
+				posisi.y = atas_kanan.y;
 				transform.position = posisi;
 			}
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;
 			KecepatanVectorBit.y = -KecepatanVectorBit.y;
 		} else if ((transform.position.x > atas_kanan.x || bawah_kiri.x == atas_kanan.x) && (transform.position.y < bawah_kiri.y || bawah_kiri.y == atas_kanan.y)) {
 			{
-				float nilai = atas_kanan.x;
 				Vector3 posisi = transform.position;
-				posisi.x = nilai;
+				posisi.x = atas_kanan.x;
 				transform.position = posisi;
 			}
 			{
-				float nilai = bawah_kiri.y;
 				Vector3 posisi = transform.position;
-				posisi.y = nilai;
+				posisi.y = bawah_kiri.y;
 				transform.position = posisi;
 			}
 			KecepatanVectorBit.x = -KecepatanVectorBit.x;

@@ -8,10 +8,10 @@ public class SoundBGControl : MonoBehaviour
 	{
 		gameObject.transform.position = new Vector3 (Camera.main.transform.position.x , Camera.main.transform.position.y , -5);
 		
-		int kias1 = PlayerPrefs.GetInt("Sound") ;
+		int sound = PlayerPrefs.GetInt("Sound") ;
 		
-		if(kias1==1)AudioListener.pause = false;
-		if(kias1==0)AudioListener.pause = true;
+		if(sound==1)AudioListener.pause = false;
+		if(sound==0)AudioListener.pause = true;
 		
 	}
 	
