@@ -33,9 +33,9 @@ public class Jaring : MonoBehaviour
 
 	public Jaring()
 	{
-		timerjaring = 0.30000001f;
-		timernaik = 0.30000001f;
-		timerturun = 0.30000001f;
+		timerjaring = 0.3f;
+		timernaik = 0.3f;
+		timerturun = 0.3f;
 		posisi_awal_jaring = Vector3.zero;
 		arah_jaring = Vector3.zero;
 	}
@@ -46,9 +46,9 @@ public class Jaring : MonoBehaviour
 		arah_jaring = Vector3.zero;
 		posisitancap = Vector3.zero;
 		jenisjaring = 0;
-		timerjaring = 0.30000001f;
-		timernaik = 0.30000001f;
-		timerturun = 0.30000001f;
+		timerjaring = 0.3f;
+		timernaik = 0.3f;
+		timerturun = 0.3f;
 		balls = new ArrayList();
 		jaring = false;
 		distance = 0f;
@@ -63,7 +63,7 @@ public class Jaring : MonoBehaviour
 			if (!(posisiMotorX <= posisitancap.x))
 			{
 				Vector3 arahDorong = -gameObject.transform.right;
-				((Motor)gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce((Vector2)(arahDorong * 50f));
+				((Motor)gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce(arahDorong * 50f);
 			}
 		}
 	}
@@ -76,7 +76,7 @@ public class Jaring : MonoBehaviour
 			if (!(posisiMotorX >= posisitancap.x))
 			{
 				Vector3 arahDorong = gameObject.transform.right;
-				((Motor)gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce((Vector2)(arahDorong * 50f));
+				((Motor)gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce(arahDorong * 50f);
 			}
 		}
 	}
@@ -137,7 +137,7 @@ public class Jaring : MonoBehaviour
 		{
 			return;
 		}
-		timerturun = 0.30000001f;
+		timerturun = 0.3f;
 		print("tambah_jaring");
 		tambahtali();
 	}
@@ -165,7 +165,7 @@ public class Jaring : MonoBehaviour
 		{
 			return;
 		}
-		timernaik = 0.30000001f;
+		timernaik = 0.3f;
 		print("kurang_jaring");
 		kurangitali();
 	}
@@ -199,7 +199,7 @@ public class Jaring : MonoBehaviour
 	{
 		Vector2 ukuran = ((BoxCollider2D)ballPrefab.gameObject.GetComponent(typeof(BoxCollider2D))).size;
 		float lebar = ukuran.x;
-		return lebar * 2f * (float)co;
+		return lebar * 2f * co;
 	}
 
 	public virtual void tambahtali()
@@ -368,10 +368,10 @@ public class Jaring : MonoBehaviour
 		{
 			return;
 		}
-		RaycastHit2D hasilTembak = Physics2D.Raycast((Vector2)bantuan.transform.position, (Vector2)arah_jaring);
+		RaycastHit2D hasilTembak = Physics2D.Raycast(bantuan.transform.position, arah_jaring);
 		if (hasilTembak)
 		{
-			distance = Vector2.Distance(hasilTembak.point, (Vector2)bantuan.transform.position);
+			distance = Vector2.Distance(hasilTembak.point, bantuan.transform.position);
 			print("jarak=" + distance + ":" + hasilTembak.collider.tag);
 		}
 		if (hasilTembak && !(distance >= cekjarakmax()) && hasilTembak.collider.tag == "tanah")
@@ -405,18 +405,18 @@ public class Jaring : MonoBehaviour
 		}
 	}
 
-	public virtual void tembak1_kanan(Vector3 xiu, Transform xiu2, Rigidbody2D xiu3)
+	public virtual void tembak1_kanan(Vector3 titikTancap, Transform dinding, Rigidbody2D badanDinding)
 	{
-		float selisihX = xiu.x - xiu2.transform.position.x;
-		float selisihY = xiu.y - xiu2.transform.position.y;
-		float sudut = 0f - xiu2.transform.eulerAngles.z;
+		float selisihX = titikTancap.x - dinding.transform.position.x;
+		float selisihY = titikTancap.y - dinding.transform.position.y;
+		float sudut = -dinding.transform.eulerAngles.z;
 		float sinus = Mathf.Sin(sudut * Mathf.PI / 180f);
 		float cosinus = Mathf.Cos(sudut * Mathf.PI / 180f);
 		float anchorX = selisihX * cosinus - selisihY * sinus;
 		float anchorY = selisihX * sinus + selisihY * cosinus;
 		balls = new ArrayList();
 		int indeks = 0;
-		Vector3 posisiBola = xiu;
+		Vector3 posisiBola = titikTancap;
 		while (indeks < 40)
 		{
 			GameObject bola = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, posisiBola, Quaternion.identity);
@@ -430,13 +430,13 @@ public class Jaring : MonoBehaviour
 			}
 			else
 			{
-				sambungan.connectedBody = xiu3.rigidbody2D;
+				sambungan.connectedBody = badanDinding.rigidbody2D;
 				sambungan.connectedAnchor = new Vector2(anchorX, anchorY);
 			}
 			balls.Add(bola.gameObject);
 			posisiBola -= bantuan.transform.right * ((BoxCollider2D)bola.gameObject.GetComponent(typeof(BoxCollider2D))).size.x * 2f;
 			indeks++;
-			if (!(Vector2.Distance(xiu, posisiBola) <= distance))
+			if (!(Vector2.Distance(titikTancap, posisiBola) <= distance))
 			{
 				bola.gameObject.AddComponent(typeof(HingeJoint2D));
 				((HingeJoint2D)bola.gameObject.GetComponent(typeof(HingeJoint2D))).enabled = true;
@@ -448,18 +448,18 @@ public class Jaring : MonoBehaviour
 		jenisjaring = 1;
 	}
 
-	public virtual void tembak1_kiri(Vector3 xiu, Transform xiu2, Rigidbody2D xiu3)
+	public virtual void tembak1_kiri(Vector3 titikTancap, Transform dinding, Rigidbody2D badanDinding)
 	{
-		float selisihX = xiu.x - xiu2.transform.position.x;
-		float selisihY = xiu.y - xiu2.transform.position.y;
-		float sudut = 0f - xiu2.transform.eulerAngles.z;
+		float selisihX = titikTancap.x - dinding.transform.position.x;
+		float selisihY = titikTancap.y - dinding.transform.position.y;
+		float sudut = -dinding.transform.eulerAngles.z;
 		float sinus = Mathf.Sin(sudut * Mathf.PI / 180f);
 		float cosinus = Mathf.Cos(sudut * Mathf.PI / 180f);
 		float anchorX = selisihX * cosinus - selisihY * sinus;
 		float anchorY = selisihX * sinus + selisihY * cosinus;
 		balls = new ArrayList();
 		int indeks = 0;
-		Vector3 posisiBola = xiu;
+		Vector3 posisiBola = titikTancap;
 		while (indeks < 40)
 		{
 			GameObject bola = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, posisiBola, Quaternion.identity);
@@ -473,13 +473,13 @@ public class Jaring : MonoBehaviour
 			}
 			else
 			{
-				sambungan.connectedBody = xiu3.rigidbody2D;
+				sambungan.connectedBody = badanDinding.rigidbody2D;
 				sambungan.connectedAnchor = new Vector2(anchorX, anchorY);
 			}
 			balls.Add(bola.gameObject);
 			posisiBola -= -bantuan.transform.right * ((BoxCollider2D)bola.gameObject.GetComponent(typeof(BoxCollider2D))).size.x * 2f;
 			indeks++;
-			if (!(Vector2.Distance(xiu, posisiBola) <= distance))
+			if (!(Vector2.Distance(titikTancap, posisiBola) <= distance))
 			{
 				bola.gameObject.AddComponent(typeof(HingeJoint2D));
 				((HingeJoint2D)bola.gameObject.GetComponent(typeof(HingeJoint2D))).enabled = true;
@@ -491,11 +491,11 @@ public class Jaring : MonoBehaviour
 		jenisjaring = 1;
 	}
 
-	public virtual void tembak2_kanan(Vector3 xiu)
+	public virtual void tembak2_kanan(Vector3 ujungJaring)
 	{
 		balls = new ArrayList();
 		int indeks = 0;
-		Vector3 posisiBola = xiu;
+		Vector3 posisiBola = ujungJaring;
 		while (indeks < 40)
 		{
 			GameObject bola = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, posisiBola, Quaternion.identity);
@@ -532,11 +532,11 @@ public class Jaring : MonoBehaviour
 		jenisjaring = 2;
 	}
 
-	public virtual void tembak2_kiri(Vector3 xiu)
+	public virtual void tembak2_kiri(Vector3 ujungJaring)
 	{
 		balls = new ArrayList();
 		int indeks = 0;
-		Vector3 posisiBola = xiu;
+		Vector3 posisiBola = ujungJaring;
 		while (indeks < 40)
 		{
 			GameObject bola = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, posisiBola, Quaternion.identity);
