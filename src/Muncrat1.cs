@@ -38,8 +38,8 @@ public void beraksi()
 	if(Jumlah == 1)
 	{
 		GameObject Pelurubuat1 = (GameObject)Instantiate(Peluru,gameObject.transform.position,gameObject.transform.rotation);
-		Vector2 posisi1 = beraksi(gameObject.transform.eulerAngles.z + 90);
-    	Pelurubuat1.rigidbody2D.AddForce(posisi1);
+		Vector2 gaya1 = gayaPeluru(gameObject.transform.eulerAngles.z + 90);
+    	Pelurubuat1.rigidbody2D.AddForce(gaya1);
     	
     	Camera2 suaramuncrat = (Camera2)Camera.main.GetComponent(typeof(Camera2));
     	suaramuncrat.SuaraMuncrat(transform.position);
@@ -56,18 +56,18 @@ public void beraksi()
 	}
 }
 
-public Vector2 beraksi(float myAngleInDegrees)
+public Vector2 gayaPeluru(float myAngleInDegrees)
 {
 	float sin = Mathf.Sin(myAngleInDegrees*Mathf.PI/180);
 	float cos = Mathf.Cos(myAngleInDegrees*Mathf.PI/180);
 	
-	Vector2 tOri = Vector2.zero;
+	Vector2 gaya = Vector2.zero;
 	
 	//----------------------------
-	tOri.y = sin * Tenaga;
-	tOri.x = cos * Tenaga;
+	gaya.y = sin * Tenaga;
+	gaya.x = cos * Tenaga;
 	
-	return tOri;
+	return gaya;
 	
 }
 
@@ -76,15 +76,15 @@ public void jikaJumlah2()
 		Camera2 suaramuncrat = (Camera2)Camera.main.GetComponent(typeof(Camera2));
     	suaramuncrat.SuaraMuncrat(transform.position);
     	
-		Vector2 posisi0 = (Vector2)(gameObject.transform.position + (Vector3)(beraksi(gameObject.transform.eulerAngles.z + 60) / Tenaga));
-		GameObject Pelurubuat1 = (GameObject)Instantiate(Peluru,(Vector3)posisi0,gameObject.transform.rotation);
-		Vector2 posisi1 = beraksi(gameObject.transform.eulerAngles.z + 60);
-    	Pelurubuat1.rigidbody2D.AddForce(posisi1);
+		Vector2 posisi0 = gameObject.transform.position + (Vector3)(gayaPeluru(gameObject.transform.eulerAngles.z + 60) / Tenaga);
+		GameObject Pelurubuat1 = (GameObject)Instantiate(Peluru,posisi0,gameObject.transform.rotation);
+		Vector2 gaya1 = gayaPeluru(gameObject.transform.eulerAngles.z + 60);
+    	Pelurubuat1.rigidbody2D.AddForce(gaya1);
     	
-    	Vector3 posisi2 = gameObject.transform.position + (Vector3)(beraksi(gameObject.transform.eulerAngles.z + 120) / Tenaga);
+    	Vector3 posisi2 = gameObject.transform.position + (Vector3)(gayaPeluru(gameObject.transform.eulerAngles.z + 120) / Tenaga);
 		GameObject Pelurubuat2 = (GameObject)Instantiate(Peluru,posisi2,gameObject.transform.rotation);
-		Vector2 posisi3 = beraksi(gameObject.transform.eulerAngles.z + 120);
-    	Pelurubuat2.rigidbody2D.AddForce(posisi3);
+		Vector2 gaya2 = gayaPeluru(gameObject.transform.eulerAngles.z + 120);
+    	Pelurubuat2.rigidbody2D.AddForce(gaya2);
 	}
 	
 	public void jikaJumlah3()
@@ -92,19 +92,19 @@ public void jikaJumlah2()
 		Camera2 suaramuncrat = (Camera2)Camera.main.GetComponent(typeof(Camera2));
     	suaramuncrat.SuaraMuncrat(transform.position);
     	
-		Vector2 posisi0 = (Vector2)(gameObject.transform.position + (Vector3)(beraksi(gameObject.transform.eulerAngles.z + 45) / Tenaga));
-		GameObject Pelurubuat1 = (GameObject)Instantiate(Peluru,(Vector3)posisi0,gameObject.transform.rotation);
-		Vector2 posisi1 = beraksi(gameObject.transform.eulerAngles.z + 45);
-    	Pelurubuat1.rigidbody2D.AddForce(posisi1);
+		Vector2 posisi0 = gameObject.transform.position + (Vector3)(gayaPeluru(gameObject.transform.eulerAngles.z + 45) / Tenaga);
+		GameObject Pelurubuat1 = (GameObject)Instantiate(Peluru,posisi0,gameObject.transform.rotation);
+		Vector2 gaya1 = gayaPeluru(gameObject.transform.eulerAngles.z + 45);
+    	Pelurubuat1.rigidbody2D.AddForce(gaya1);
     	
-    	Vector3 posisi2 = gameObject.transform.position + (Vector3)(beraksi(gameObject.transform.eulerAngles.z + 135) / Tenaga);
+    	Vector3 posisi2 = gameObject.transform.position + (Vector3)(gayaPeluru(gameObject.transform.eulerAngles.z + 135) / Tenaga);
 		GameObject Pelurubuat2 = (GameObject)Instantiate(Peluru,posisi2,gameObject.transform.rotation);
-		Vector2 posisi3 = beraksi(gameObject.transform.eulerAngles.z + 135);
-    	Pelurubuat2.rigidbody2D.AddForce(posisi3);
+		Vector2 gaya2 = gayaPeluru(gameObject.transform.eulerAngles.z + 135);
+    	Pelurubuat2.rigidbody2D.AddForce(gaya2);
     
-        Vector3 posisi4 = gameObject.transform.position + (Vector3)(beraksi(gameObject.transform.eulerAngles.z + 90) / Tenaga);
+        Vector3 posisi4 = gameObject.transform.position + (Vector3)(gayaPeluru(gameObject.transform.eulerAngles.z + 90) / Tenaga);
 		GameObject Pelurubuat3 = (GameObject)Instantiate(Peluru,posisi4,gameObject.transform.rotation);
-		Vector2 posisi5 = beraksi(gameObject.transform.eulerAngles.z + 90);
-    	Pelurubuat3.rigidbody2D.AddForce(posisi5);
+		Vector2 gaya3 = gayaPeluru(gameObject.transform.eulerAngles.z + 90);
+    	Pelurubuat3.rigidbody2D.AddForce(gaya3);
 	}
 }
