@@ -28,18 +28,18 @@ public void FixedUpdate()
 	// Jika menggunakan Jaring1
 	if(player1.gameObject.GetComponent<Jaring>().jenisjaring == 1)
 	{
-		GameObject tb1 = player1.gameObject.GetComponent<Jaring>().balls[0] as GameObject;
-		Rigidbody2D tb2 = tb1.gameObject.GetComponent<DistanceJoint2D>().connectedBody;
+		GameObject bolaPertama = player1.gameObject.GetComponent<Jaring>().balls[0] as GameObject;
+		Rigidbody2D badanTancap = bolaPertama.gameObject.GetComponent<DistanceJoint2D>().connectedBody;
 		
-		if(tb2 == gameObject.rigidbody2D)
+		if(badanTancap == gameObject.rigidbody2D)
 			waktuhancur -- ;
 	}
 	
 	// kalau sensorHANCUR true
 	if(SensorHANCUR)
 		{
-			float tb3 = Pecahan.gameObject.GetComponent<BoxCollider2D>().size.x + 0.05f;
-			RaycastHit2D hit = Physics2D.Raycast((Vector2)(transform.position - transform.up * tb3), (Vector2)(-transform.up));
+			float jarakSensor = Pecahan.gameObject.GetComponent<BoxCollider2D>().size.x + 0.05f;
+			RaycastHit2D hit = Physics2D.Raycast(transform.position - transform.up * jarakSensor, -transform.up);
 			
 			if(hit.collider != null && hit.rigidbody != null && hit.rigidbody.tag == "Player")
 			{
@@ -64,11 +64,11 @@ public Vector3 posisiafterrotate( float pX , float pY )
 	float yx = (x * cos) - (y * sin);
 	float yy = (x * sin) + (y * cos);
 	
-	Vector3 tOri = gameObject.transform.position;
-		tOri.x = tOri.x + yx;
-		tOri.y = tOri.y + yy;
+	Vector3 posisi = gameObject.transform.position;
+		posisi.x = posisi.x + yx;
+		posisi.y = posisi.y + yy;
 	
-	return tOri;
+	return posisi;
 }
 
 public void hancurkan()
@@ -76,38 +76,38 @@ public void hancurkan()
 	Camera2 suaraunstable = (Camera2)Camera.main.GetComponent(typeof(Camera2));
 	suaraunstable.SuaraUnstable(transform.position);
 	
-	float tmpj = Pecahan.gameObject.GetComponent<BoxCollider2D>().size.x;
-	Vector3 tmpjx = posisiafterrotate(-tmpj*1.5f,tmpj*0.5f);
+	float lebar = Pecahan.gameObject.GetComponent<BoxCollider2D>().size.x;
+	Vector3 posisi1 = posisiafterrotate(-lebar*1.5f,lebar*0.5f);
 	
-		GameObject apc1 = (GameObject)Instantiate ( Pecahan , tmpjx, gameObject.transform.rotation );
-		apc1.rigidbody2D.AddForce(new Vector2(0,100));
+		GameObject pecahan1 = (GameObject)Instantiate ( Pecahan , posisi1, gameObject.transform.rotation );
+		pecahan1.rigidbody2D.AddForce(new Vector2(0,100));
 	
-	Vector3 tpmjy = posisiafterrotate(-tmpj*0.5f,tmpj*0.5f);
-		GameObject apc2 = (GameObject)Instantiate ( Pecahan , tpmjy , gameObject.transform.rotation );
-		apc2.rigidbody2D.AddForce(new Vector2(0,100));
+	Vector3 posisi2 = posisiafterrotate(-lebar*0.5f,lebar*0.5f);
+		GameObject pecahan2 = (GameObject)Instantiate ( Pecahan , posisi2 , gameObject.transform.rotation );
+		pecahan2.rigidbody2D.AddForce(new Vector2(0,100));
 	
-	Vector3 tmpjsx = posisiafterrotate(+tmpj*0.5f,tmpj*0.5f);	
-		GameObject apc3 = (GameObject)Instantiate ( Pecahan , tmpjsx , gameObject.transform.rotation );
-		apc3.rigidbody2D.AddForce(new Vector2(0,100));
+	Vector3 posisi3 = posisiafterrotate(+lebar*0.5f,lebar*0.5f);	
+		GameObject pecahan3 = (GameObject)Instantiate ( Pecahan , posisi3 , gameObject.transform.rotation );
+		pecahan3.rigidbody2D.AddForce(new Vector2(0,100));
 	
-	Vector3 tmpja = posisiafterrotate(+tmpj*1.5f,tmpj*0.5f);
-		GameObject apc4 = (GameObject)Instantiate ( Pecahan , tmpja , gameObject.transform.rotation );
-		apc4.rigidbody2D.AddForce(new Vector2(0,100));
-	
-	
+	Vector3 posisi4 = posisiafterrotate(+lebar*1.5f,lebar*0.5f);
+		GameObject pecahan4 = (GameObject)Instantiate ( Pecahan , posisi4 , gameObject.transform.rotation );
+		pecahan4.rigidbody2D.AddForce(new Vector2(0,100));
 	
 	
-	Vector3 tmpJ2 = posisiafterrotate(-tmpj*1.5f,-tmpj*0.5f);
-		GameObject apc5 = (GameObject)Instantiate ( Pecahan , tmpJ2 , gameObject.transform.rotation );
 	
-	Vector3 tmpJ3 = posisiafterrotate(-tmpj*0.5f,-tmpj*0.5f);
-		GameObject apc6 = (GameObject)Instantiate ( Pecahan , tmpJ3 , gameObject.transform.rotation );
+	
+	Vector3 posisi5 = posisiafterrotate(-lebar*1.5f,-lebar*0.5f);
+		Instantiate ( Pecahan , posisi5 , gameObject.transform.rotation );
+	
+	Vector3 posisi6 = posisiafterrotate(-lebar*0.5f,-lebar*0.5f);
+		Instantiate ( Pecahan , posisi6 , gameObject.transform.rotation );
 		
-	Vector3 tmpJ4 = posisiafterrotate(tmpj*0.5f,-tmpj*0.5f);
-		GameObject apc7 = (GameObject)Instantiate ( Pecahan , tmpJ4 , gameObject.transform.rotation );
+	Vector3 posisi7 = posisiafterrotate(lebar*0.5f,-lebar*0.5f);
+		Instantiate ( Pecahan , posisi7 , gameObject.transform.rotation );
 		
-	Vector3 tmpJ5 = posisiafterrotate(tmpj*1.5f,-tmpj*0.5f);
-		GameObject apc8 = (GameObject)Instantiate ( Pecahan , tmpJ5 , gameObject.transform.rotation );
+	Vector3 posisi8 = posisiafterrotate(lebar*1.5f,-lebar*0.5f);
+		Instantiate ( Pecahan , posisi8 , gameObject.transform.rotation );
 		
 	
 		
