@@ -41,54 +41,49 @@ public void Update ()
 			Vector3 Posisitouch2 = new Vector3(Input.mousePosition.x , Input.mousePosition.y , 10);
 			Vector3 WorldPosistouch2 = Camera.main.ScreenToWorldPoint(Posisitouch2);
 			
-			float test4 = Menu.gameObject.transform.position.x - (WorldPosistouch2.x + PosisiAwal);
+			float selisih = Menu.gameObject.transform.position.x - (WorldPosistouch2.x + PosisiAwal);
 			
-			if(!(test4 <= 0))
+			if(!(selisih <= 0))
 			{
 				print ("kanan="+Menu.transform.position.x);
 				if(!(Menu.transform.position.x <= -39))
 				{
-					float test1 = WorldPosistouch2.x + PosisiAwal;
-					Vector3 test2 = Menu.gameObject.transform.position;
-					test2.x = test1	;
-					Menu.gameObject.transform.position = test2;	
+					Vector3 posisi = Menu.gameObject.transform.position;
+					posisi.x = WorldPosistouch2.x + PosisiAwal;
+					Menu.gameObject.transform.position = posisi;
 				}
 				else if (!(Menu.transform.position.x >= -39))
 				{
-					int test5 =-39;
-					Vector3 test6 = Menu.gameObject.transform.position;
-					test6.x = test5;
-					Menu.gameObject.transform.position = test6;
+					Vector3 posisi = Menu.gameObject.transform.position;
+					posisi.x = -39;
+					Menu.gameObject.transform.position = posisi;
 				}
 				
 			}
-			else if(!(test4 >= 0))
+			else if(!(selisih >= 0))
 			{
 				print("kiri" + Menu.transform.position.x);
 				
 				if(!(Menu.transform.position.x >= 6))
 				{
-					float test7 = WorldPosistouch2.x + PosisiAwal;
-					Vector3 test8 = Menu.gameObject.transform.position;
-					test8.x = test7	;
-					Menu.gameObject.transform.position = test8;	
+					Vector3 posisi = Menu.gameObject.transform.position;
+					posisi.x = WorldPosistouch2.x + PosisiAwal;
+					Menu.gameObject.transform.position = posisi;
 				}
 				else if (!(Menu.transform.position.x <= 6))
 				{
-					int test9 = 6;
-					Vector3 test10 = Menu.gameObject.transform.position;
-					test10.x = test9;
-					Menu.gameObject.transform.position = test10;
+					Vector3 posisi = Menu.gameObject.transform.position;
+					posisi.x = 6;
+					Menu.gameObject.transform.position = posisi;
 				}
 				
 				
 			}
 			else
 			{
-				float test11 = WorldPosistouch2.x + PosisiAwal;
-					Vector3 test12 = Menu.gameObject.transform.position;
-					test12.x = test11;
-					Menu.gameObject.transform.position = test12;	
+				Vector3 posisi = Menu.gameObject.transform.position;
+				posisi.x = WorldPosistouch2.x + PosisiAwal;
+				Menu.gameObject.transform.position = posisi;
 				
 			}
 		}
