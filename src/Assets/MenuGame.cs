@@ -50,10 +50,8 @@ public class MenuGame : MonoBehaviour {
 
 
 	int ukuran = Screen.width/10;
-	int namax = Screen.width/2-ukuran/2;
-	int pausey = ukuran; 
-	int pausex = 0 ; //default posisi
-	rect1.Set(Screen.width-10 -ukuran,pausex,ukuran,pausey);
+	int pauseY = 0 ; //default posisi
+	rect1.Set(Screen.width-10 -ukuran,pauseY,ukuran,ukuran);
 	pause = false;
 	bantuan_pause=false;
 		Time.timeScale=1;
@@ -89,25 +87,7 @@ public class MenuGame : MonoBehaviour {
 	
 	 public virtual  void guiwaktu () {
 		
-		string stringmenit = "";
-				string stringdetik = "";
-				string stringdetik10 = "";
-		
-		 if (Waktumain_menit <10)  stringmenit="0"+Waktumain_menit	;
-		else stringmenit=""+Waktumain_menit;
-		
-		if (Waktumain_detik <10)  stringdetik="0"+Waktumain_detik ;
-		else stringdetik=""+Waktumain_detik;
-
-		if(Waktumain_per_detik <10) stringdetik10=("00"+(Waktumain_per_detik*100));
-		else stringdetik10=""+(Waktumain_per_detik*100);
-
-
 int rectukuran =Screen.width/20;
-
-
-
-string middletitik = " "+stringmenit+":"+stringdetik;
 GUI.Box (new Rect(rectukuran/3 ,  rectukuran/2 ,rectukuran*3.5f,rectukuran), "", NumGuiStyle );
 GUI.Box (new Rect(rectukuran/3 ,  rectukuran/2 ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit/10) );
 GUI.Box (new Rect((rectukuran*0.75f)+(rectukuran/3) ,  rectukuran/2 ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit%10) );
@@ -188,9 +168,8 @@ guiwaktu();
 		}
  
 		int ukuran = Screen.width/10;
-		int namax = Screen.width/2-45;
-		int pausey = ukuran;
-		int pausex = Screen.height/2 - pausey/2;
+		int tombolX = Screen.width/2-45;
+		int tombolY = Screen.height/2 - ukuran/2;
 
 
 		GameOver over = (GameOver)GetComponent(typeof(GameOver));
@@ -203,18 +182,18 @@ guiwaktu();
 
 
  
-		GUI.Box ((new Rect (namax-(ukuran*1.8f), pausex - ukuran*1.9f, ukuran*4.6f, ukuran*5)),"", TulisancustomGuiStyle3);
+		GUI.Box ((new Rect (tombolX-(ukuran*1.8f), tombolY - ukuran*1.9f, ukuran*4.6f, ukuran*5)),"", TulisancustomGuiStyle3);
     		
 			
 			
 
-			if (GUI.Button((new Rect(namax-ukuran*2/3, pausex+ukuran*1.5f, ukuran, ukuran)),"", PausecustomGuiStyle2))
+			if (GUI.Button((new Rect(tombolX-ukuran*2/3, tombolY+ukuran*1.5f, ukuran, ukuran)),"", PausecustomGuiStyle2))
 			{
 				Application.LoadLevel(Application.loadedLevel);
 			}
 			
 			
-			if (GUI.Button((new Rect(namax+ukuran*2/3, pausex+ukuran*1.5f, ukuran, ukuran)),"", PausecustomGuiStyle3))
+			if (GUI.Button((new Rect(tombolX+ukuran*2/3, tombolY+ukuran*1.5f, ukuran, ukuran)),"", PausecustomGuiStyle3))
 			{
 				TunguLoading("MenuUtamaInteraktif");
 				print ("ganti coy"+Time.timeScale);
@@ -229,24 +208,24 @@ guiwaktu();
 
 
 
-	GUI.Box ((new Rect (namax-(ukuran*1.8f), pausex - ukuran*1.9f,  ukuran*4.6f, ukuran*5)),"", TulisancustomGuiStyle2);
+	GUI.Box ((new Rect (tombolX-(ukuran*1.8f), tombolY - ukuran*1.9f,  ukuran*4.6f, ukuran*5)),"", TulisancustomGuiStyle2);
 	
 	guiwaktuMenang();
 		
 
 
-if (GUI.Button((new Rect(namax - ukuran, pausex + ukuran*1.5f, ukuran , ukuran )),"", PausecustomGuiStyle2))	
+if (GUI.Button((new Rect(tombolX - ukuran, tombolY + ukuran*1.5f, ukuran , ukuran )),"", PausecustomGuiStyle2))	
 			{
 					Application.LoadLevel(Application.loadedLevel);
 				}
 
-			if (GUI.Button((new Rect(namax  ,  pausex +ukuran*1.5f  , ukuran , ukuran)),"", PausecustomGuiStyle4))
+			if (GUI.Button((new Rect(tombolX  ,  tombolY +ukuran*1.5f  , ukuran , ukuran)),"", PausecustomGuiStyle4))
 			
 			  	{
 			  	TunguLoading2(((Application.loadedLevel)+1));//custom fungsi (angka)
 				}
 				
-				if (GUI.Button((new Rect(namax + ukuran  ,  pausex+ukuran*1.5f  , ukuran , ukuran )),"",  PausecustomGuiStyle3))	
+				if (GUI.Button((new Rect(tombolX + ukuran  ,  tombolY+ukuran*1.5f  , ukuran , ukuran )),"",  PausecustomGuiStyle3))	
 			{
 
 				TunguLoading("MenuUtamaInteraktif");
@@ -264,15 +243,15 @@ if (GUI.Button((new Rect(namax - ukuran, pausex + ukuran*1.5f, ukuran , ukuran )
 			
 			var tetik ="Level_"+((Application.loadedLevel)+0)+"_z";
 			
-			int waktuawalmenit;
-			int waktuawaldetik;
+			int waktuSekarang;
+			int waktuTerbaik;
 			
 	if ( PlayerPrefs.GetInt(bisa) == 0 )	PlayerPrefs.SetInt(bisa, 1);
 	
-	waktuawaldetik = PlayerPrefs.GetInt(tetik, 99) + PlayerPrefs.GetInt(menit, 99) *60;
-	waktuawalmenit = Waktumain_detik + Waktumain_menit*60;
+	waktuTerbaik = PlayerPrefs.GetInt(tetik, 99) + PlayerPrefs.GetInt(menit, 99) *60;
+	waktuSekarang = Waktumain_detik + Waktumain_menit*60;
 	
-		if (waktuawaldetik > waktuawalmenit){
+		if (waktuTerbaik > waktuSekarang){
 				
 				PlayerPrefs.SetInt(menit,Waktumain_menit);
 					PlayerPrefs.SetInt(tetik,Waktumain_detik);
@@ -281,7 +260,7 @@ if (GUI.Button((new Rect(namax - ukuran, pausex + ukuran*1.5f, ukuran , ukuran )
 
 		}
 		
-		if (RecordMuncul) 	GUI.Box ((new Rect (namax+(ukuran*2), pausex - ukuran*1.9f,  ukuran*3, ukuran*3)),"", TulisancustomGuiStyle4);
+		if (RecordMuncul) 	GUI.Box ((new Rect (tombolX+(ukuran*2), tombolY - ukuran*1.9f,  ukuran*3, ukuran*3)),"", TulisancustomGuiStyle4);
 			
 			
 			
@@ -294,25 +273,25 @@ if (GUI.Button((new Rect(namax - ukuran, pausex + ukuran*1.5f, ukuran , ukuran )
     
 
 
-GUI.Box ((new Rect (namax-(ukuran*1.8f), pausex - ukuran*1.9f,  ukuran*4.6f, ukuran*3.5f)),"", TulisancustomGuiStyle1);
+GUI.Box ((new Rect (tombolX-(ukuran*1.8f), tombolY - ukuran*1.9f,  ukuran*4.6f, ukuran*3.5f)),"", TulisancustomGuiStyle1);
 
 
 
 
-				if (GUI.Button((new Rect(namax - ukuran  ,  pausex   , ukuran  , ukuran)),"", PausecustomGuiStyle1))
+				if (GUI.Button((new Rect(tombolX - ukuran  ,  tombolY   , ukuran  , ukuran)),"", PausecustomGuiStyle1))
 				{
 					Time.timeScale = 1;
 					bantuan_pause = true; //kondisikan ketika masuk dalam level
 				}
 				
 
-				if (GUI.Button((new Rect(namax   ,  pausex   , ukuran  , ukuran)),"", PausecustomGuiStyle2))
+				if (GUI.Button((new Rect(tombolX   ,  tombolY   , ukuran  , ukuran)),"", PausecustomGuiStyle2))
 				{
 					bantuan_pause = true; //kondisikan ketika masuk dalam level
 					Application.LoadLevel(Application.loadedLevel);
 
 				}
-				if (GUI.Button((new Rect(namax + ukuran , pausex , ukuran ,  ukuran )),"", PausecustomGuiStyle3))
+				if (GUI.Button((new Rect(tombolX + ukuran , tombolY , ukuran ,  ukuran )),"", PausecustomGuiStyle3))
 				{
 				
 					TunguLoading("MenuUtamaInteraktif");
@@ -333,16 +312,14 @@ GUI.Box ((new Rect (namax-(ukuran*1.8f), pausex - ukuran*1.9f,  ukuran*4.6f, uku
 		
  
 int rectukuran = Screen.width/10;
-int rectukuran2 = Screen.width/10;
-int namax = Screen.width/2-45;
-int pausey =rectukuran2;
-int pausex = Screen.height/2 - pausey/2;
+int tombolX = Screen.width/2-45;
+int tombolY = Screen.height/2 - rectukuran/2;
 
-GUI.Box (new Rect(namax -(rectukuran*1.24f) ,  pausex + (rectukuran*0.5f) ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit/10) );
-GUI.Box (new Rect(namax -(rectukuran*1.24f)+(rectukuran*0.75f) ,  pausex + (rectukuran*0.5f) ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit%10) );
-GUI.Box (new Rect(namax -(rectukuran*1.24f)+(rectukuran*1.25f) ,  pausex +( rectukuran*0.5f)  ,rectukuran,rectukuran), "", NumGuiStyle10 );
-GUI.Box (new Rect(namax -(rectukuran*1.24f)+(rectukuran*1.75f) ,  pausex + (rectukuran*0.5f)  ,rectukuran,rectukuran), "", JenisNomer(Waktumain_detik/10) );
-GUI.Box (new Rect(namax -(rectukuran*1.24f)+(rectukuran*2.5f) ,  pausex +( rectukuran*0.5f)  ,rectukuran,rectukuran), "", JenisNomer(Waktumain_detik%10) );
+GUI.Box (new Rect(tombolX -(rectukuran*1.24f) ,  tombolY + (rectukuran*0.5f) ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit/10) );
+GUI.Box (new Rect(tombolX -(rectukuran*1.24f)+(rectukuran*0.75f) ,  tombolY + (rectukuran*0.5f) ,rectukuran,rectukuran), "", JenisNomer(Waktumain_menit%10) );
+GUI.Box (new Rect(tombolX -(rectukuran*1.24f)+(rectukuran*1.25f) ,  tombolY +( rectukuran*0.5f)  ,rectukuran,rectukuran), "", NumGuiStyle10 );
+GUI.Box (new Rect(tombolX -(rectukuran*1.24f)+(rectukuran*1.75f) ,  tombolY + (rectukuran*0.5f)  ,rectukuran,rectukuran), "", JenisNomer(Waktumain_detik/10) );
+GUI.Box (new Rect(tombolX -(rectukuran*1.24f)+(rectukuran*2.5f) ,  tombolY +( rectukuran*0.5f)  ,rectukuran,rectukuran), "", JenisNomer(Waktumain_detik%10) );
 
 	
 	}
