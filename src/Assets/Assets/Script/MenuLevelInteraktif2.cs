@@ -55,12 +55,11 @@ public class MenuLevelInteraktif2 : MonoBehaviour
 	
 	public void OnGUI ()
 	{
-		int HalfHeight = (Screen.height/6);
-		int posisix1 = HalfHeight*5;
-		int posisiy1 = HalfHeight;
-		int posisix21 = (Screen.width/2 - (HalfHeight/2));
+		int LebarTombol = (Screen.height/6);
+		int posisiy = LebarTombol*5;
+		int posisix = (Screen.width/2 - (LebarTombol/2));
 		
-		if (GUI.Button (new Rect(posisix21,posisix1,posisiy1,HalfHeight),"",customGuiStyle1))
+		if (GUI.Button (new Rect(posisix,posisiy,LebarTombol,LebarTombol),"",customGuiStyle1))
 		{
 			Loading_a=true;
 			StartCoroutine(TunguLoading("MenuUtamaInteraktif"));
@@ -101,11 +100,11 @@ public class MenuLevelInteraktif2 : MonoBehaviour
 		
 		for(int i=0;i<75;i++)
 		{
-			Vector3 worldMousePos1 = gameObject.transform.position + new Vector3(0 , -i*5  , 0);
+			Vector3 posisi = gameObject.transform.position + new Vector3(0 , -i*5  , 0);
 			GameObject Tombol1 = null;
 			if(ArrayUtama[i].x == 1)
 			{
-				Tombol1 = Instantiate(TombolUnLock, worldMousePos1, Quaternion.identity) as GameObject;
+				Tombol1 = Instantiate(TombolUnLock, posisi, Quaternion.identity) as GameObject;
 				
 				Transform bsrt = Tombol1.transform.Find("Angka_1_1");
 				GameObject bsgo = bsrt.transform.gameObject;
@@ -171,7 +170,7 @@ public class MenuLevelInteraktif2 : MonoBehaviour
 				}
 			}
 			else if(ArrayUtama[i].x == 0)
-				Tombol1 = Instantiate(TombolLock, worldMousePos1, Quaternion.identity) as GameObject;
+				Tombol1 = Instantiate(TombolLock, posisi, Quaternion.identity) as GameObject;
 
         	Tombol1.transform.parent = gameObject.transform;                             
 

@@ -16,11 +16,10 @@ public class MenuUtama : MonoBehaviour
 	public void OnGUI ()
 	{
 		int LebarTombol = (Screen.width/6);
-		int posisix21 = (Screen.width/2 - (LebarTombol/2));
-		int posisiy1 = LebarTombol;
-		int posisix1 = (Screen.height/5)*2;
-		
-		if (GUI.Button (new Rect(posisix21,posisix1,LebarTombol,posisiy1),"",customGuiStyle))
+		int posisix = (Screen.width/2 - (LebarTombol/2));
+		int posisiy = (Screen.height/5)*2;
+
+		if (GUI.Button (new Rect(posisix,posisiy,LebarTombol,LebarTombol),"",customGuiStyle))
 		{
 			Application.LoadLevel("MenuLevel1");
 		}

@@ -53,9 +53,7 @@ public class MenuUtamaFix : MonoBehaviour
 			if(!Loading_a)
 			{
 			
-			float wwx = Input.mousePosition.x;
-			Vector3 wwxx = Input.mousePosition;
-			Vector3 position_fix = new Vector3(wwx  ,wwxx.y, 10);
+			Vector3 position_fix = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10);
 			Vector3 worldMousePos1 = Camera.main.ScreenToWorldPoint (position_fix);
 			
 			if(PlayButton.collider2D. OverlapPoint ((Vector2)worldMousePos1))
