@@ -21,30 +21,30 @@ public class Akselerasi : MonoBehaviour {
 		if (hit.rigidbody != null && hit.rigidbody.tag == "Player") {
 			float dist = Vector2.Distance(hit.point, gameObject.transform.position);
 			if (!(dist >= jarak)) {
-				Vector3 b = gameObject.transform.right * dorongan;
+				Vector3 gaya = gameObject.transform.right * dorongan;
 				if (!bantuan) {
 					((Camera2)Camera.main.GetComponent(typeof(Camera2))).SuaraAkselerasi(transform.position);
 					bantuan = true;
 				}
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).badan.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).betis.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).kepala.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).paha.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).pundak.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).roda_belakang.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).roda_depan.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).sepatu.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).tangan.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).xxxbelakang.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).xxxdepan.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).badan2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).betis2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).kepala2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).paha2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).pundak2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).sepatu2.gameObject.rigidbody2D.AddForce(b);
-				((Motor)player1.gameObject.GetComponent(typeof(Motor))).tangan2.gameObject.rigidbody2D.AddForce(b);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).badan.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).betis.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).body_motor.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).kepala.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).paha.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).pundak.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).roda_belakang.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).roda_depan.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).sepatu.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).tangan.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).xxxbelakang.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).xxxdepan.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).badan2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).betis2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).kepala2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).paha2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).pundak2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).sepatu2.gameObject.rigidbody2D.AddForce(gaya);
+				((Motor)player1.gameObject.GetComponent(typeof(Motor))).tangan2.gameObject.rigidbody2D.AddForce(gaya);
 			} else bantuan = false;
 		}
 	}
