@@ -8,7 +8,7 @@ public class LevelObjectTests : GameTest
 	static int Count(string name) => Engine.Objects.Count(o => o.name == name);
 
 	[Fact]
-	public void J24_cannon_fires_Jumlah_bullets_every_WaktuMuncrat_and_a_resting_bullet_goes()
+	public void Cannon_fires_Jumlah_bullets_every_WaktuMuncrat_and_a_resting_bullet_goes()
 	{
 		Play();
 		Assert.DoesNotContain("Sound: Muncrat", Run("frames 99"));
@@ -30,7 +30,7 @@ public class LevelObjectTests : GameTest
 	}
 
 	[Fact]
-	public void J25_block_touched_by_the_player_breaks_into_8_pieces_that_vanish()
+	public void Block_touched_by_the_player_breaks_into_8_pieces_that_vanish()
 	{
 		Play();
 		Assert.DoesNotContain("Sound: Hancur", Run("put player1 50 2.5", "frames 31"));
@@ -58,7 +58,7 @@ public class LevelObjectTests : GameTest
 	}
 
 	[Fact]
-	public void J26_boost_pad_pushes_every_part_within_jarak_with_its_sound_once_a_pass()
+	public void Boost_pad_pushes_every_part_within_jarak_with_its_sound_once_a_pass()
 	{
 		Play();
 		Run("put Akselerasi -4.1 1", "frames 5");
@@ -72,7 +72,7 @@ public class LevelObjectTests : GameTest
 	}
 
 	[Fact]
-	public void J27_spinner_turns_at_its_speed_and_platform_goes_back_and_forth()
+	public void Spinner_turns_at_its_speed_and_platform_goes_back_and_forth()
 	{
 		Play();
 		float turned = Get<Transform>("Rotasi").eulerAngles.z;
@@ -93,7 +93,7 @@ public class LevelObjectTests : GameTest
 	}
 
 	[Fact]
-	public void J28_blink_pulses_alpha_polyrender_outlines_its_path_and_the_cloud_drifts_back()
+	public void Blink_pulses_alpha_polyrender_outlines_its_path_and_the_cloud_drifts_back()
 	{
 		Play();
 		var alphas = Enumerable.Range(0, 40).Select(_ => { Run("frames 1"); return Get<SpriteRenderer>("Blink").color.a; }).ToList();
@@ -107,7 +107,7 @@ public class LevelObjectTests : GameTest
 	}
 
 	[Fact]
-	public void J29_menu_demo_fires_the_net_after_5_steps_and_swings_left_every_50()
+	public void Menu_demo_fires_the_net_after_5_steps_and_swings_left_every_50()
 	{
 		Run("scene MenuUtamaInteraktif", "frames 5");
 		Assert.False(P<Jaring>().jaring);

@@ -22,7 +22,7 @@ public class LevelSelectTests : GameTest
 	const string Number = "Angka_1_1 Angka_2_1 Angka_2_2", Time = "Angka_3_1 Angka_3_2 Angka_3_3 Angka_3_4";
 
 	[Fact]
-	public void J5_zigzag_select_shows_progress_scrolls_within_its_ends_and_loads_a_level()
+	public void Zigzag_select_shows_progress_scrolls_within_its_ends_and_loads_a_level()
 	{
 		Run("scene MenuLevelInteraktif", "frames 1");
 		var menu = Get<MenuLevelInteraktif>("MenuLevelInteraktif");
@@ -63,7 +63,7 @@ public class LevelSelectTests : GameTest
 	}
 
 	[Fact]
-	public void J6_column_select_shows_progress_scrolls_within_its_ends_and_loads_a_level()
+	public void Column_select_shows_progress_scrolls_within_its_ends_and_loads_a_level()
 	{
 		Run("scene MenuLevelInteraktif2", "frames 1");
 		var menu = Get<MenuLevelInteraktif2>("MenuLevelInteraktif2");
@@ -86,7 +86,7 @@ public class LevelSelectTests : GameTest
 	}
 
 	[Fact]
-	public void J7_map_select_shows_progress_drags_within_its_ends_and_loads_a_level()
+	public void Map_select_shows_progress_drags_within_its_ends_and_loads_a_level()
 	{
 		PlayerPrefs.SetInt("CurentLevel", 3);
 		Run("scene MenuLevelFix", "frames 1");
@@ -111,7 +111,7 @@ public class LevelSelectTests : GameTest
 	}
 
 	[Fact]
-	public void J8_paged_grid_drags_between_its_ends_and_prints_a_tap()
+	public void Paged_grid_drags_between_its_ends_and_prints_a_tap()
 	{
 		Run("scene MenuLevel", "frames 1");
 		var menu = Get<MenuLevel>("MenuLevel");
@@ -129,7 +129,7 @@ public class LevelSelectTests : GameTest
 	}
 
 	[Fact]
-	public void J9_gui_pages_turn_by_arrow_and_swipe_and_go_home()
+	public void Gui_pages_turn_by_arrow_and_swipe_and_go_home()
 	{
 		Run("scene MenuLevel1", "click 759 287");
 		Assert.Equal("Tambah\n", Run("drag 600 300 150 300 5"));

@@ -6,7 +6,7 @@ using Xunit;
 public class LevelTests : GameTest
 {
 	[Fact]
-	public void J14_up_turns_the_rear_wheel_by_facing_down_stops_left_right_turn_the_body()
+	public void Up_turns_the_rear_wheel_by_facing_down_stops_left_right_turn_the_body()
 	{
 		Play();
 		Run("key UpArrow 10");
@@ -20,7 +20,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J15_touch_buttons_act_and_show_pressed_a_tap_fires_a_swipe_turns()
+	public void Touch_buttons_act_and_show_pressed_a_tap_fires_a_swipe_turns()
 	{
 		Play();
 		Run("touch 733 67 10");
@@ -36,7 +36,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J16_turning_around_swaps_rider_wheels_and_bike_sprites()
+	public void Turning_around_swaps_rider_wheels_and_bike_sprites()
 	{
 		Play();
 		Assert.Contains("Sound: Balik", Run("key Z"));
@@ -49,7 +49,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J17_net_anchors_at_a_wall_within_reach_and_drops_on_space()
+	public void Net_anchors_at_a_wall_within_reach_and_drops_on_space()
 	{
 		Play();
 		Assert.Contains("jaring keluar1_kanan\nSound: Jaring", Run("key Space"));
@@ -103,7 +103,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J18_crash_counts_100_steps_then_offers_retry_and_menu()
+	public void Crash_counts_100_steps_then_offers_retry_and_menu()
 	{
 		Assert.Contains("Ad would show (Start2)", Play());
 		var output = Run("put kepala 0 -0.5", "frames 1");
@@ -130,7 +130,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J19_finish_counts_100_steps_then_saves_and_offers_next()
+	public void Finish_counts_100_steps_then_saves_and_offers_next()
 	{
 		PlayerPrefs.SetInt("Level_1_y", 99);
 		PlayerPrefs.SetInt("Level_1_z", 99);
@@ -187,7 +187,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J20_pause_stops_time_and_offers_resume_restart_and_menu()
+	public void Pause_stops_time_and_offers_resume_restart_and_menu()
 	{
 		PlayerPrefs.SetInt("Sound", 0);
 		Play();
@@ -203,7 +203,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J21_timer_counts_fixed_steps_as_mm_ss_digit_boxes()
+	public void Timer_counts_fixed_steps_as_mm_ss_digit_boxes()
 	{
 		Play();
 		Run("frames 3049");
@@ -213,7 +213,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J22_tutorial_shows_its_pages_once_then_reloads()
+	public void Tutorial_shows_its_pages_once_then_reloads()
 	{
 		Run("scene 3", "frames 1");
 		Assert.Contains("box (0, 0, 800, 480) customGuiStyle03 at 400 240", Engine.Drawn);
@@ -225,7 +225,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void J23_camera_follows_the_bike_within_its_bounds_and_the_engine_sound_follows_up()
+	public void Camera_follows_the_bike_within_its_bounds_and_the_engine_sound_follows_up()
 	{
 		Play();
 		Run("put player1 12 1", "frames 1");

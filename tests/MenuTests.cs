@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void J1_first_launch_writes_prefs_then_a_later_one_only_counts_up()
+	public void First_launch_writes_prefs_then_a_later_one_only_counts_up()
 	{
 		Run("scene MenuAwal", "frames 100");
 		Assert.Equal("MenuAwal", Scene);
@@ -20,7 +20,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void J2_main_menu_buttons()
+	public void Main_menu_buttons()
 	{
 		PlayerPrefs.SetInt("Sound", 1);
 		Run("scene MenuUtamaInteraktif", "frames 1");
@@ -45,7 +45,7 @@ public class MenuTests : GameTest
 public class OlderMenuTests : GameTest
 {
 	[Fact]
-	public void J3_older_main_menu_sound_play_instructions_quit()
+	public void Older_main_menu_sound_play_instructions_quit()
 	{
 		PlayerPrefs.SetInt("Sound", 1);
 		Run("scene MenuUtamaFix", "click 112 72");
@@ -59,14 +59,14 @@ public class OlderMenuTests : GameTest
 	}
 
 	[Fact]
-	public void J4_oldest_main_menu_opens_the_gui_pages()
+	public void Oldest_main_menu_opens_the_gui_pages()
 	{
 		Run("scene Menu", "click 400 222");
 		Assert.Equal("MenuLevel1", Scene);
 	}
 
 	[Fact]
-	public void J10_instruction_strip_drags_within_its_ends_and_goes_back()
+	public void Instruction_strip_drags_within_its_ends_and_goes_back()
 	{
 		Run("scene MenuIntruksiFix");
 		for (int i = 0; i < 4; i++)
@@ -82,14 +82,14 @@ public class OlderMenuTests : GameTest
 	}
 
 	[Fact]
-	public void J11_credits_go_back_on_a_tap()
+	public void Credits_go_back_on_a_tap()
 	{
 		Run("scene MenuCredit", "click 100 100");
 		Assert.Equal("MenuUtamaInteraktif", Scene);
 	}
 
 	[Fact]
-	public void J12_menu_ads_send_Start3_on_a_three()
+	public void Menu_ads_send_Start3_on_a_three()
 	{
 		string output = "";
 		for (int i = 0; i < 300 && !output.Contains("Iklan tayang="); i++)
@@ -98,7 +98,7 @@ public class OlderMenuTests : GameTest
 	}
 
 	[Fact]
-	public void J13_background_sound_follows_the_camera_and_the_sound_pref()
+	public void Background_sound_follows_the_camera_and_the_sound_pref()
 	{
 		PlayerPrefs.SetInt("Sound", 0);
 		Run("scene MenuCredit", "put Main Camera 3 2", "frames 1");
