@@ -129,15 +129,15 @@ public class MenuLevelInteraktif : MonoBehaviour
 				var Angka_2_2 = Tombol.transform.Find ("Angka_2_2");
 				var obj3 = Angka_2_2.transform.gameObject;
 				
-				var angaka_potas = i + 1;
-				if (angaka_potas < 10) {
-					((SpriteRenderer)obj.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (angaka_potas);
+				var nomorLevel = i + 1;
+				if (nomorLevel < 10) {
+					((SpriteRenderer)obj.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (nomorLevel);
 					((SpriteRenderer)obj2.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = Num_11;
 					((SpriteRenderer)obj3.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = Num_11;
 				} else {
 					((SpriteRenderer)obj.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = Num_11;
-					((SpriteRenderer)obj2.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (angaka_potas / 10);
-					((SpriteRenderer)obj3.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (angaka_potas % 10);
+					((SpriteRenderer)obj2.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (nomorLevel / 10);
+					((SpriteRenderer)obj3.gameObject.GetComponent (typeof(SpriteRenderer))).sprite = CariSprite (nomorLevel % 10);
 				}
 			
 

@@ -333,9 +333,9 @@ public class MenuLevelInteraktif2 : MonoBehaviour
 			MousePosisi.z = 10 ;            
         	Vector3 worldMousePos1 = Camera.main.ScreenToWorldPoint (MousePosisi);
 			
-			float dfs=gameObject.transform.position.y-(worldMousePos1.y+PosisiAwal);
-			print(dfs);
-			if(dfs>0)
+			float selisih=gameObject.transform.position.y-(worldMousePos1.y+PosisiAwal);
+			print(selisih);
+			if(selisih>0)
 			{			
 				print("kanan="+transform.position.y);			
 				if(transform.position.y>32)
@@ -350,7 +350,7 @@ public class MenuLevelInteraktif2 : MonoBehaviour
 				}
 				
 			}
-			else if(dfs<0)
+			else if(selisih<0)
 			{
 				print("kiri"+transform.position.y);
 				if(transform.position.y<397)
