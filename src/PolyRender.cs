@@ -10,6 +10,7 @@ public void Start ()
 
 public void Update () 
 {
+  int awal = 0;
   for(int lp = 0;lp < (gameObject.GetComponent(typeof(PolygonCollider2D)) as PolygonCollider2D).pathCount;lp++)
   {
     Vector2[] pathData = (gameObject.GetComponent(typeof(PolygonCollider2D)) as PolygonCollider2D).GetPath(lp);
@@ -17,7 +18,7 @@ public void Update ()
     LineRenderer linerenderer = (LineRenderer)GetComponent(typeof(LineRenderer));
 	linerenderer.SetWidth(0.1f,0.1f);
 	linerenderer.SetColors(Color.blue,Color.blue);
-	linerenderer.SetVertexCount(pathData.Length + 1);
+	linerenderer.SetVertexCount(awal + pathData.Length + 1);
 	
 	for(int i = 0; i < pathData.Length + 1 ; i++)
 	{
@@ -36,7 +37,7 @@ public void Update ()
 				float ly = xy + transform.position.y ;
 				Vector2 yLama = new Vector2(lx,ly);
 				
-				linerenderer.SetPosition(i,yLama);
+				linerenderer.SetPosition(awal + i,yLama);
 		}
 		else
 		{
@@ -53,9 +54,10 @@ public void Update ()
 				float lx2 = xx2 + transform.position.x;
 				Vector2 yLama2 = new Vector2(lx2,ly2);
 				
-				linerenderer.SetPosition(i,yLama2);
+				linerenderer.SetPosition(awal + i,yLama2);
 		}
 	}
+	awal += pathData.Length + 1;
    }
   }
 }

@@ -99,6 +99,9 @@ public class LevelObjectTests : GameTest
 		var alphas = Enumerable.Range(0, 40).Select(_ => { Run("frames 1"); return Get<SpriteRenderer>("Blink").color.a; }).ToList();
 		Assert.True(alphas.Min() < 0.2f && alphas.Max() > 0.95f);
 		Assert.Equal(new[] { new Vector3(89, 2, 0), new Vector3(91, 2, 0), new Vector3(90, 3.5f, 0), new Vector3(89, 2, 0) }, Get<LineRenderer>("PolyRender").positions);
+		Get<PolygonCollider2D>("PolyRender").SetPath(1, new[] { new Vector2(2, 0), new Vector2(3, 0), new Vector2(3, 1) });
+		Run("frames 1");
+		Assert.Equal(new[] { new Vector3(89, 2, 0), new Vector3(92, 2, 0), new Vector3(93, 2, 0), new Vector3(93, 3, 0), new Vector3(92, 2, 0) }, Get<LineRenderer>("PolyRender").positions.Skip(3));
 
 		Run("scene MenuUtamaInteraktif", "put Awan -81.99 4", "frames 3");
 		Assert.True(Get<AnimasiAwan>("Awan").kecepatan < 0);

@@ -222,6 +222,9 @@ public class LevelTests : GameTest
 		Assert.Contains("Scene loaded: 3 Level3", Run("click 400 240"));
 		Run("frames 1");
 		Assert.Equal(-5, Get<TutorialPlay>("Tutorial").Muncul);
+		PlayerPrefs.SetInt("Tutorial_3", 0);
+		Run("scene 3", "frames 1");
+		Assert.Contains("Scene loaded: 3 Level3", Run("key UpArrow", "key Space", "key Z"));
 	}
 
 	[Fact]

@@ -37,7 +37,7 @@ public class Camera2 : MonoBehaviour {
 	}
 	
 	public void SuaraMuncrat(Vector3 pos) {
-		AudioSource.PlayClipAtPoint(clipp8, transform.position);
+		AudioSource.PlayClipAtPoint(clipp8, pos);
 	}
 	
 	public void SuaraUnstable(Vector3 pos) {

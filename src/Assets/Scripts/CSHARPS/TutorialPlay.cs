@@ -102,5 +102,9 @@ public class TutorialPlay : MonoBehaviour
 		{
 			this.Muncul--;
 		}
+		if (this.Muncul == 0)
+		{
+			Application.LoadLevel(Application.loadedLevel);
+		}
 	}
 }
